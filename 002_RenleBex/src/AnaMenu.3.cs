@@ -1,4 +1,3 @@
-using zalrodex_lib;
 
 using System;
 using System.Data;
@@ -194,11 +193,11 @@ namespace RenleBex
 		}
 		private void işaretliSayfalarıSolaTaşıToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			this.tasimaIslemi(false);
+			this.tasimaIslemi(true);
 		}
 		private void işaretliSayfalarıSağaTaşıToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			this.tasimaIslemi(true);
+			this.tasimaIslemi(false);
 		}
 		private void toolStripButton8_Click(object sender, EventArgs e)
 		{
@@ -653,8 +652,8 @@ namespace RenleBex
 			}
 			FileInfo fileInfo = new FileInfo(openFileDialog.FileNames[0]);
 			// Only the first selected file's folder is checked. MemoryImageFolder is expected to
-			// end with a backslash, and the comparison ignores case.
-			if (fileInfo.DirectoryName.ToLower() + "\\" == Ayarlar.MemoryImageFolder.ToLower())
+			// end with the directory separator, and the comparison ignores case.
+			if (fileInfo.DirectoryName.ToLower() + Path.DirectorySeparatorChar == Ayarlar.MemoryImageFolder.ToLower())
 			{
 				MessageBox.Show(this, "Memory klasöründen dosya seçilemez!", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -771,7 +770,7 @@ namespace RenleBex
 			// The clipboard image is written to a fixed file in the application folder and then
 			// imported like any other file. Each paste replaces the previous one.
 			globalClass.getFilename(true);
-			string text = Ayarlar.AppFolder + "\\mem.jpg";
+			string text = Path.Combine(Ayarlar.AppFolder, "mem.jpg");
 			if (File.Exists(text))
 			{
 				File.Delete(text);

@@ -14,6 +14,144 @@ namespace RenleBex
 {
     public partial class AnaMenu : Form
     {
+        private List<ImageInfo> ImageInfoList = new List<ImageInfo>();
+        private sFolder selectedFolder = new sFolder();
+        private int EvrakSayisi = 0;
+
+        public AnaMenu()
+        {
+            InitializeComponent();
+            if (!Directory.Exists(Ayarlar.MemoryImageFolder)) Directory.CreateDirectory(Ayarlar.MemoryImageFolder);
+            zalrodexPreviewer1.ImageInfoList = ImageInfoList;
+            zalrodexPreviewer1.ItemSelected += HafizadanResimSecimiDegistir;
+            zalrodexPreviewer1.ItemsDragDrop += thumbnailEx_ItemMoved;
+            zalrodexPreviewer1.DragDropFilesGet += DragDropGetFiles;
+            myPictureBox1.zoomChange += AfterZoomChange;
+            myPictureBox1.selectedAreaDoubleClicked += myPictureBox1_selectedAreaDoubleClicked;
+            myPictureBox1.selectContextMenu = contextMenuSecim;
+            textBoxDosyaAciklama.DragEnter += evrakDragEnter;
+            textBoxDosyaAciklama.DragDrop += evrakDragDrop;
+            KeyDown += AnaMenu_KeyDown;
+            Ayarlar.readSettingXML();
+            ayarlariUygula();
+        }
+
+        /// <summary>
+        /// Sets the menus and the viewer from the saved settings through the same handlers a click
+        /// runs, then lists the scan templates.
+        /// </summary>
+        private void ayarlariUygula()
+        {
+            switch (Settings.Default.MouseIndex)
+            {
+                case 0: MouseModeClick(PanMenu, null); break;
+                case 2: MouseModeClick(AutoZoomMenu, null); break;
+                case 3: MouseModeClick(NothingMenu1, null); break;
+                default: MouseModeClick(AlanSecMenu, null); break;
+            }
+            switch (Settings.Default.QualityIndex)
+            {
+                case 1: KaliteClick(DusukKaliteMenu, null); break;
+                case 2: KaliteClick(BiLinearKaliteMenu, null); break;
+                case 3: KaliteClick(BiCubicKaliteMenu, null); break;
+                case 4: KaliteClick(BiLinearKaliteHQMenu, null); break;
+                default: KaliteClick(BiCubicKaliteHQMenu, null); break;
+            }
+            myPictureBox1.isAutoQuality = OtomatikKaliteMenu.Checked = OtomatikKaliteMenu1.Checked = OtomatikKaliteMenu2.Checked = Settings.Default.AutoQuality;
+            if (!Settings.Default.IsTwain)
+                WiaMenuClick(WiaMenu, null);
+            else if (Settings.Default.TaramaShowTwainUI)
+                TwainMenuWithGUI_Click(TwainMenuWithGUI, null);
+            else
+                TwainMenuClick(TwainMenu, null);
+            CiftTarafliMenu.Checked = Settings.Default.TaramaOnluArkali;
+            BosSayfayiSilMenu.Checked = Settings.Default.TaramaBosSayfaSil;
+            AutoDeskew.Checked = Settings.Default.TaramaAutoDeskew;
+            OtomatikKaydetMenu.Checked = OtomatikKaydetMenu1.Checked = Settings.Default.AutoSave;
+            btnOcrLang.Text = "OCR: " + Settings.Default.Lang;
+            ReloadTaramaSablonu();
+        }
+
+        /// <summary>
+        /// One menu item per scan template; the one whose ID is saved in the settings is checked.
+        /// </summary>
+        private void ReloadTaramaSablonu()
+        {
+            TaramaSablonMenu.DropDownItems.Clear();
+            foreach (DataSet1.TaramaSablonuRow row in Ayarlar.TaramaSablonlariTable)
+            {
+                ToolStripMenuItem tsm = new ToolStripMenuItem(row.Sablon, null, taramaSablonuClick);
+                TaramaSablonMenu.DropDownItems.Add(tsm);
+                if (row.ID == Settings.Default.TaramaSablonID)
+                    taramaSablonuClick(tsm, null);
+            }
+        }
+
+        private string bool2str(bool value)
+        {
+            return value ? "1" : "0";
+        }
+
+        /// <summary>
+        /// Turns one file into pages: a JPG/PNG/BMP is one page, a TIF one page a frame, a PDF one
+        /// page for each JPEG image it holds. A file already in the Memory folder (isMemoryFile)
+        /// keeps its name. What can't be read is skipped with a line in the log.
+        /// </summary>
+        private void DosyayiYorumla(FileInfo dosya, bool isSaveFile, bool firstPage, bool isMemoryFile, string xmlFilePath)
+        {
+            string memoryFileName = isMemoryFile ? dosya.Name : "";
+            try
+            {
+                string uzanti = dosya.Extension.ToLowerInvariant();
+                if (uzanti == ".pdf")
+                {
+                    using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(dosya.FullName)))
+                    using (PdfDocument pdf = PdfReader.Open(ms, PdfDocumentOpenMode.Import))
+                    {
+                        foreach (PdfPage page in pdf.Pages)
+                        {
+                            PdfDictionary resources = page.Elements.GetDictionary("/Resources");
+                            PdfDictionary xObjects = resources == null ? null : resources.Elements.GetDictionary("/XObject");
+                            if (xObjects == null)
+                                continue;
+                            foreach (PdfItem item in xObjects.Elements.Values)
+                            {
+                                PdfSharp.Pdf.Advanced.PdfReference reference = item as PdfSharp.Pdf.Advanced.PdfReference;
+                                PdfDictionary xObject = reference == null ? null : reference.Value as PdfDictionary;
+                                if (xObject == null || xObject.Elements.GetName("/Subtype") != "/Image")
+                                    continue;
+                                if (xObject.Elements.GetName("/Filter") != "/DCTDecode")
+                                {
+                                    globalClass.WriteExc("DosyayiYorumla >> " + dosya.FullName + " >> JPEG olmayan resim atlandı (" + xObject.Elements.GetName("/Filter") + ")");
+                                    continue;
+                                }
+                                using (MemoryStream imgStream = new MemoryStream(xObject.Stream.Value))
+                                {
+                                    HafizayaResimYukle(new Bitmap(Image.FromStream(imgStream)), true, isSaveFile, true, false, firstPage, xmlFilePath, "", dosya.FullName);
+                                }
+                            }
+                        }
+                    }
+                    return;
+                }
+                using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(dosya.FullName)))
+                using (Image img = Image.FromStream(ms))
+                {
+                    int sayfaSayisi = (uzanti == ".tif" || uzanti == ".tiff") ? img.GetFrameCount(FrameDimension.Page) : 1;
+                    for (int i = 0; i < sayfaSayisi; i++)
+                    {
+                        if (sayfaSayisi > 1)
+                            img.SelectActiveFrame(FrameDimension.Page, i);
+                        HafizayaResimYukle(new Bitmap(img), true, isSaveFile, true, false, firstPage, xmlFilePath, memoryFileName, dosya.FullName);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                globalClass.WriteExc("DosyayiYorumla >> " + dosya.FullName + " >> " + ex.Message);
+            }
+        }
+
         #region "Kaydetme"
         private void DosyaKaydet()
         {

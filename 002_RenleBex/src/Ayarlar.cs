@@ -21,9 +21,9 @@ namespace RenleBex
 
         public static string AppFolder = 
             System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-        public static string MemoryImageFolder = Ayarlar.AppFolder + @"\Memory\";
-        public static string TessdataFolder = Ayarlar.AppFolder + @"\tessdata\";
-        public static string ScannerImageFolder = Ayarlar.AppFolder + @"\Images\";
+        public static string MemoryImageFolder = Path.Combine(Ayarlar.AppFolder, "Memory") + Path.DirectorySeparatorChar;
+        public static string TessdataFolder = Path.Combine(Ayarlar.AppFolder, "tessdata") + Path.DirectorySeparatorChar;
+        public static string ScannerImageFolder = Path.Combine(Ayarlar.AppFolder, "Images") + Path.DirectorySeparatorChar;
         public static DataSet1.silimListesiDataTable dt = new DataSet1.silimListesiDataTable();
         public static string Xpassword { get; set; }
         public static string Xusername { get; set; }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Drawing;
 using System.Threading;
-using zalrodex_lib;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;

@@ -184,6 +184,9 @@ namespace RenleBex
                     // the checkbox.
                     e.Graphics.DrawImage(ImageInfoList[i].smallImage, NowLeft + 30, NowTop, ItemWidht, ItemHeight);
                     Rectangle ImageRect = new Rectangle(NowLeft + 30, NowTop, ItemWidht, ItemHeight);
+                    // The page's number goes in the band below the image that ItemTextInvalidate
+                    // repaints.
+                    e.Graphics.DrawString(ImageInfoList[i].InfoText, this.Font, Brushes.Black, NowLeft + 30, NowTop + ItemHeight);
 
 
                     if (ImageInfoList[i].isCurrentPage)
