@@ -1,0 +1,11 @@
+#!/bin/bash
+# Builds Zalrodex, the program (002_RenleBex/bin/Release/net48/EdysScanner.exe) and the tests;
+# "bash build.sh test" also runs the tests under Xvfb.
+set -e
+cd "$(dirname "$0")"
+dotnet build Tests/Tests.csproj -c Release -nologo -v q
+if [ "$1" = "test" ]; then
+  packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+  MONO_IOMAP=all xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    Tests/bin/Release/net48/Tests.dll -noshadow -parallel none
+fi
