@@ -101,5 +101,270 @@ namespace RenleBex.Tests
                 Assert.Contains("Memory klasöründen dosya seçilemez!", h.Messages);
             }
         }
+
+        [Fact]
+        public void Save_PdfHoldsTheCheckedPagesAndReadsBackAsPages()
+        {
+            using (Harness h = new Harness())
+            {
+                h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg), h.MakeImage("b.png", ImageFormat.Png, 200, 100), h.MakeImage("c.bmp", ImageFormat.Bmp));
+                h.Pages[1].isChecked = false;
+                string pdf = Path.Combine(h.Folder, "out.pdf");
+                h.Answering(() => h.Click("DosyaKaydetButton"), DialogResult.No, pdf, 1);
+
+                Assert.Contains("PDf dosyası için OCR işlemi yapılsın mı?\r\n\r\nNot: Süre uzayabilir!", h.Messages);
+                using (var doc = PdfReader.Open(pdf, PdfDocumentOpenMode.Import))
+                {
+                    Assert.Equal(2, doc.PageCount);
+                    Assert.Equal(300, doc.Pages[1].Width.Point);
+                }
+
+                h.AddPages(pdf);
+                Assert.Equal(5, h.Pages.Count);
+                using (Bitmap b = h.PageFile(4))
+                    Assert.Equal(new Size(300, 400), b.Size);
+            }
+        }
+
+        [Fact]
+        public void Save_ImageFormatsWriteTheCurrentPage()
+        {
+            using (Harness h = new Harness())
+            {
+                h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg), h.MakeImage("b.png", ImageFormat.Png, 200, 100));
+                int filter = 3;
+                foreach (ImageFormat format in new[] { ImageFormat.Jpeg, ImageFormat.Png, ImageFormat.Bmp })
+                {
+                    string file = Path.Combine(h.Folder, "sayfa." + format.ToString().ToLower());
+                    h.Answering(() => h.Click("DosyaKaydetMenu"), file: file, filterIndex: filter++);
+                    using (Image img = Image.FromFile(file))
+                    {
+                        Assert.Equal(format, img.RawFormat);
+                        Assert.Equal(new Size(200, 100), img.Size);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Navigate_ButtonsKeysAndThumbnailClick()
+        {
+            using (Harness h = new Harness())
+            {
+                string a = h.MakeImage("a.jpg", ImageFormat.Jpeg);
+                h.AddPages(a, h.MakeImage("b.png", ImageFormat.Png, 200, 100), a);
+                h.Click("ilkSayfaMenu");
+                Assert.Equal(0, h.Current);
+                Assert.Equal("1/3", h.Get<ToolStripItem>("SayfaGosterMenu").Text);
+                h.Click("NextSayfaMenu");
+                Assert.Equal(1, h.Current);
+                Assert.Equal(new Size(200, 100), h.Viewer.Image.Size);
+                h.Key(Keys.Next);
+                Assert.Equal(2, h.Current);
+                h.Key(Keys.Next);
+                Assert.Equal(2, h.Current);
+                h.Key(Keys.Prior);
+                Assert.Equal(1, h.Current);
+                h.Key(Keys.Control | Keys.Prior);
+                Assert.Equal(0, h.Current);
+                h.Click("GeriSayfaMenu");
+                Assert.Equal(0, h.Current);
+                h.Key(Keys.Control | Keys.Next);
+                Assert.Equal(2, h.Current);
+
+                h.Strip.Refresh();
+                Rectangle second = ((Rects)((System.Collections.IDictionary)Harness.Field(h.Strip, "RectangleList"))[1]).ImageRect;
+                Harness.Invoke(h.Strip, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, second.X + 5, second.Y + 5 - h.Strip.VerticalScroll.Value, 0));
+                Assert.Equal(1, h.Current);
+                Assert.Equal("2/3", h.Get<ToolStripItem>("SayfaGosterMenu").Text);
+            }
+        }
+
+        [Fact]
+        public void Zoom_TypedPercentButtonsAndKeys()
+        {
+            using (Harness h = new Harness())
+            {
+                h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg));
+                ToolStripComboBox zoom = h.Get<ToolStripComboBox>("ZoomComboBox");
+                zoom.Text = "50%";
+                h.Call("ZoomGirisKeyDown", zoom, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(0.5, h.Viewer.Zoom);
+                Assert.Equal("50%", zoom.Text);
+                zoom.Text = "1x5";
+                h.Call("ZoomGirisKeyDown", zoom, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(0.5, h.Viewer.Zoom);
+                Assert.Equal("", zoom.Text);
+
+                h.Click("Zoom100Button");
+                Assert.Equal(1.0, h.Viewer.Zoom);
+                Assert.Equal("100%", zoom.Text);
+                h.Key(Keys.Control | Keys.Add);
+                Assert.Equal(1.08, h.Viewer.Zoom, 2);
+                h.Click("ZoomOutButton");
+                Assert.True(h.Viewer.Zoom < 1.08);
+                h.Click("zoomBoyunaGoreFitButton");
+                Assert.Equal((h.Viewer.Height - 10) / 400.0, h.Viewer.Zoom, 3);
+                h.Click("zoomGenisligeGoreFitMenu");
+                Assert.Equal((h.Viewer.Width - 20) / 300.0, h.Viewer.Zoom, 3);
+                h.Click("FitZoomButton");
+                Assert.Equal(Math.Min((h.Viewer.Width - 10) / 300.0, (h.Viewer.Height - 10) / 400.0), h.Viewer.Zoom, 3);
+                double fit = h.Viewer.Zoom;
+                Harness.Invoke(h.Viewer, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
+                Assert.True(h.Viewer.Zoom > fit);
+            }
+        }
+
+        [Fact]
+        public void ViewerModes_CopiesStayInStepWithSettingsAndViewer()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Click("PanMenu1");
+                Assert.True(h.Get<ToolStripMenuItem>("PanMenu").Checked && h.Get<ToolStripMenuItem>("PanMenu2").Checked);
+                Assert.False(h.Get<ToolStripMenuItem>("AlanSecMenu").Checked);
+                Assert.Equal(ImageViewer.ViewerMouseMode.MouseModePan, h.Viewer.MouseMode);
+                Assert.Equal(0, Settings.Default.MouseIndex);
+                h.Click("NothingMenu1");
+                Assert.Equal(ImageViewer.ViewerMouseMode.MouseModeDefault, h.Viewer.MouseMode);
+                Assert.Equal(3, Settings.Default.MouseIndex);
+
+                h.Click("BiLinearKaliteMenu2");
+                Assert.True(h.Get<ToolStripMenuItem>("BiLinearKaliteMenu").Checked && h.Get<ToolStripMenuItem>("BiLinearKaliteMenu1").Checked);
+                Assert.False(h.Get<ToolStripMenuItem>("BiCubicKaliteHQMenu").Checked);
+                Assert.Equal(System.Drawing.Drawing2D.InterpolationMode.Bilinear, h.Viewer.InterpolationMode);
+                Assert.Equal(2, Settings.Default.QualityIndex);
+
+                h.Click("OtomatikKaliteMenu");
+                Assert.True(h.Viewer.isAutoQuality && Settings.Default.AutoQuality && h.Get<ToolStripMenuItem>("OtomatikKaliteMenu2").Checked);
+                h.Click("OtomatikKaliteMenu1");
+                Assert.False(h.Viewer.isAutoQuality || Settings.Default.AutoQuality);
+            }
+        }
+
+        [Fact]
+        public void Rotate_WritesTheTurnedPageBackToItsFile()
+        {
+            using (Harness h = new Harness())
+            {
+                h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg));
+                h.Click("RotateImageRightMenu");
+                using (Bitmap b = h.PageFile(0))
+                {
+                    Assert.Equal(new Size(400, 300), b.Size);
+                    Assert.True(b.GetPixel(390, 10).R < 60 && b.GetPixel(10, 10).R > 200);
+                }
+                h.Click("RotateImageLeftMenu");
+                h.Click("RotateImage180DereceMenu");
+                using (Bitmap b = h.PageFile(0))
+                {
+                    Assert.Equal(new Size(300, 400), b.Size);
+                    Assert.True(b.GetPixel(290, 390).R < 60 && b.GetPixel(10, 10).R > 200);
+                }
+            }
+        }
+
+        [Fact]
+        public void SelectedArea_ClearAndCrop()
+        {
+            using (Harness h = new Harness())
+            {
+                h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg));
+                h.Click("Zoom100Button");
+                h.Select(new Point(20, 20), new Point(100, 120));
+                h.Answering(() => h.Click("resimdeBolgeyiSilMenu"));
+                Assert.Empty(h.Messages);
+                using (Bitmap b = h.PageFile(0))
+                {
+                    Assert.True(b.GetPixel(60, 70).R > 200);
+                    Assert.True(b.GetPixel(130, 150).R < 60);
+                }
+
+                h.Select(new Point(100, 150), new Point(250, 350));
+                h.Click("seciliAlanDisiniSil");
+                using (Bitmap b = h.PageFile(0))
+                {
+                    Assert.Equal(new Size(150, 200), b.Size);
+                    Assert.True(b.GetPixel(10, 10).R < 60 && b.GetPixel(100, 100).R > 200);
+                }
+                Assert.Equal(new Size(150, 200), h.Viewer.Image.Size);
+            }
+        }
+
+        [Fact]
+        public void EditImage_SavedRotationReachesPageAndViewer()
+        {
+            using (Harness h = new Harness())
+            {
+                h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg));
+                h.Answering(() => h.Click("btnEditImage"), onForm: f =>
+                {
+                    Harness.Invoke(f, "btnSagaDondur_Click", null, EventArgs.Empty);
+                    Harness.Invoke(f, "btnKaydet_Click", null, EventArgs.Empty);
+                });
+                using (Bitmap b = h.PageFile(0))
+                    Assert.Equal(new Size(400, 300), b.Size);
+                Assert.Equal(new Size(400, 300), h.Viewer.Image.Size);
+
+                h.Answering(() => h.Click("EditImageMenu"), onForm: f =>
+                {
+                    Harness.Invoke(f, "btnCevir_Click", null, EventArgs.Empty);
+                    f.Close();
+                });
+                using (Bitmap b = h.PageFile(0))
+                    Assert.True(b.GetPixel(390, 10).R < 60);
+            }
+        }
+
+        [Fact]
+        public void OcrLanguage_ListsTessdataAndSetsTheChoice()
+        {
+            using (Harness h = new Harness())
+            {
+                Directory.CreateDirectory(Ayarlar.TessdataFolder);
+                File.WriteAllText(Ayarlar.TessdataFolder + "eng.traineddata", "");
+                File.WriteAllText(Ayarlar.TessdataFolder + "tur.traineddata", "");
+                List<string> listed = null;
+                h.Answering(() => h.Click("btnOcrLang"), onForm: f =>
+                {
+                    ListBox list = (ListBox)Harness.Field(f, "listBox1");
+                    listed = list.Items.Cast<string>().OrderBy(x => x).ToList();
+                    Assert.Equal("tur - Turkish", list.SelectedItem);
+                    list.SelectedItem = "eng - English";
+                    Harness.Invoke(f, "btnTamam_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal(new[] { "eng - English", "tur - Turkish" }, listed);
+                Assert.Equal("eng", Settings.Default.Lang);
+                Assert.Equal("OCR: eng", h.Get<ToolStripItem>("btnOcrLang").Text);
+            }
+        }
+
+        [Fact]
+        public void TextPanel_SelectCopySaveCloseAndToggle()
+        {
+            using (Harness h = new Harness())
+            {
+                TextBox text = h.Get<TextBox>("textBoxDosyaAciklama");
+                text.Text = "Merhaba dünya";
+                h.Click("mnTumunuSec");
+                Assert.Equal(text.Text.Length, text.SelectionLength);
+                text.Select(0, 7);
+                h.Click("mnSecimiKopyala");
+                Assert.Equal("Merhaba", Clipboard.GetText());
+                h.Click("mnTumunuKopyala");
+                Assert.Equal("Merhaba dünya", Clipboard.GetText());
+                string file = Path.Combine(h.Folder, "metin.txt");
+                h.Answering(() => h.Click("kaydetToolStripMenuItem1"), file: file);
+                Assert.Equal("Merhaba dünya", File.ReadAllText(file));
+
+                SplitContainer split = h.Get<SplitContainer>("splitContainer2");
+                h.Get<Button>("button1").PerformClick();
+                Assert.True(split.Panel2Collapsed);
+                h.Key(Keys.F10);
+                Assert.True(split.Panel2Collapsed);
+                h.Key(Keys.F10);
+                Assert.False(split.Panel2Collapsed);
+            }
+        }
     }
 }

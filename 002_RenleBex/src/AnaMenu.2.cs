@@ -581,7 +581,10 @@ namespace RenleBex
             GCHandle streamHandle = GCHandle.Alloc(stream, GCHandleType.Normal);    
 
 
-            myPictureBox1.Image = (Bitmap)Image.FromStream(stream);
+            // The bitmap is copied because an image from Image.FromStream needs its stream for as
+            // long as it is used, and the stream is closed below.
+            using (Image image = Image.FromStream(stream))
+                myPictureBox1.Image = new Bitmap(image);
             stream.Close();
             stream.Dispose();
             stream = null;
