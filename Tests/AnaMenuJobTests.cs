@@ -366,5 +366,224 @@ namespace RenleBex.Tests
                 Assert.False(split.Panel2Collapsed);
             }
         }
+
+        [Fact]
+        public void PageChecks_AllNoneInvertAndStripCheckbox()
+        {
+            using (Harness h = new Harness())
+            {
+                string a = h.MakeImage("a.jpg", ImageFormat.Jpeg);
+                h.AddPages(a, a, a);
+                h.Click("HicbiriniSecmeMenu");
+                Assert.All(h.Pages, p => Assert.False(p.isChecked));
+                h.Key(Keys.Control | Keys.A);
+                Assert.All(h.Pages, p => Assert.True(p.isChecked));
+                h.Pages[1].isChecked = false;
+                h.Click("TersiniSecMenu");
+                Assert.Equal(new[] { false, true, false }, h.Pages.Select(p => p.isChecked));
+
+                h.Strip.Refresh();
+                Rectangle box = ((Rects)((System.Collections.IDictionary)Harness.Field(h.Strip, "RectangleList"))[0]).CheckboxRect;
+                Harness.Invoke(h.Strip, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, box.X + 5, box.Y + 5 - h.Strip.VerticalScroll.Value, 0));
+                Assert.True(h.Pages[0].isChecked);
+            }
+        }
+
+        [Fact]
+        public void Delete_CurrentCheckedAndAllPagesAfterAQuestion()
+        {
+            using (Harness h = new Harness())
+            {
+                string a = h.MakeImage("a.jpg", ImageFormat.Jpeg);
+                h.AddPages(a, a, a, a);
+                string last = Ayarlar.MemoryImageFolder + h.Pages[3].FizikselAd;
+                h.Answering(() => h.Key(Keys.Control | Keys.Delete), DialogResult.No);
+                Assert.Equal(4, h.Pages.Count);
+
+                h.Answering(() => h.Key(Keys.Control | Keys.Delete));
+                Assert.Equal(3, h.Pages.Count);
+                Assert.False(File.Exists(last));
+                Assert.Equal(new[] { "Aktif sayfa silinecek. İşleme devam edilsin mi?", "Aktif sayfa silinecek. Emin misiniz?" }, h.Messages.Skip(1));
+
+                h.Pages[0].isChecked = false;
+                h.Answering(() => h.Click("IsaretliSayfalariSilMenu1"));
+                Assert.Single(h.Pages);
+                Assert.Equal("Evrak 1-1", h.Pages[0].InfoText);
+
+                File.WriteAllText(Ayarlar.MemoryImageFolder + "kalan.jpg", "");
+                h.Answering(() => h.Key(Keys.Control | Keys.Q));
+                Assert.Empty(h.Pages);
+                Assert.Empty(Directory.GetFiles(Ayarlar.MemoryImageFolder));
+                Assert.Null(h.Viewer.Image);
+            }
+        }
+
+        [Fact]
+        public void Reorder_CheckedStepsCurrentPageAndThumbnailDrag()
+        {
+            using (Harness h = new Harness())
+            {
+                string a = h.MakeImage("a.jpg", ImageFormat.Jpeg);
+                h.AddPages(a, a, a, a);
+                List<ImageInfo> abcd = h.Pages.ToList();
+                h.Click("HicbiriniSecmeMenu");
+                abcd[2].isChecked = true;
+                h.Click("btnSeciliSolaTasi");
+                Assert.Same(abcd[2], h.Pages[1]);
+                h.Answering(() => Harness.Invoke(h.Form, "btnSeciliSagaTasi_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)),
+                    onForm: f =>
+                    {
+                        ((TextBox)Harness.Field(f, "textBox1")).Text = "5";
+                        Harness.Invoke(f, "btnTamam_Click", null, EventArgs.Empty);
+                    });
+                Assert.Same(abcd[2], h.Pages[3]);
+                Assert.Contains("Sağa taşımada son sayfa seçili olamaz! Seçimi kaldırınız.", h.Messages);
+                h.Click("işaretliSayfalarıSolaTaşıToolStripMenuItem");
+                Assert.Same(abcd[2], h.Pages[2]);
+
+                h.Click("ilkSayfaMenu");
+                h.Click("SeciliSagaTasiMenu");
+                Assert.Same(abcd[0], h.Pages[1]);
+                Assert.Equal(1, h.Current);
+                h.Click("SeciliSagaTasiTumHareketMenu");
+                Assert.Same(abcd[0], h.Pages[3]);
+                h.Click("SeciliSolaTasiTumHareketMenu");
+                Assert.Same(abcd[0], h.Pages[0]);
+
+                h.Strip.Refresh();
+                Rectangle target = ((Rects)((System.Collections.IDictionary)Harness.Field(h.Strip, "RectangleList"))[2]).AllRect;
+                Point screen = h.Strip.PointToScreen(new Point(target.X + 10, target.Y + 10 - h.Strip.VerticalScroll.Value));
+                DataObject data = new DataObject(typeof(int).ToString(), 0);
+                Harness.Invoke(h.Strip, "OnDragDrop", new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Same(abcd[0], h.Pages[2]);
+                Assert.Equal(new[] { "Evrak 1-1", "Evrak 1-2", "Evrak 2-1", "Evrak 2-2" }, h.Pages.Select(p => p.InfoText));
+            }
+        }
+
+        [Fact]
+        public void Strip_SizePanelsAndRenumbering()
+        {
+            using (Harness h = new Harness())
+            {
+                string a = h.MakeImage("a.jpg", ImageFormat.Jpeg);
+                h.AddPages(a, a, a);
+                h.Click("BuyultMenu");
+                Assert.Equal(82, h.Strip.ItemHeight);
+                Assert.Equal(60, h.Strip.ItemWidht);
+                h.Click("KucultMenu");
+                Assert.Equal(74, h.Strip.ItemHeight);
+
+                SplitContainer split = h.Get<SplitContainer>("splitContainer1");
+                h.Key(Keys.F9);
+                Assert.True(split.Panel1Collapsed);
+                h.Key(Keys.Control | Keys.F11);
+                Assert.False(split.Panel1Collapsed);
+                h.Click("toolStripButton5");
+                Assert.True(split.Panel1Collapsed);
+
+                h.Pages[2].barcodeValue = "X";
+                h.Key(Keys.Control | Keys.F5);
+                Assert.Equal(new[] { "Evrak 1-1", "Evrak 1-2", "Evrak 2-1" }, h.Pages.Select(p => p.InfoText));
+                Assert.Equal("Toplam 2 Evrak 3 Sayfa", h.Get<ToolStripItem>("bilgiCubugu").Text);
+                h.Click("ilkSayfaMenu");
+                h.Click("listeyiYenileToolStripMenuItem");
+                Assert.Equal(2, h.Current);
+            }
+        }
+
+        [Fact]
+        public void ScanOptions_TogglesReachSettingsAndMenus()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Click("TwainMenu");
+                Assert.True(Settings.Default.IsTwain && h.Get<ToolStripMenuItem>("TwainMenu1").Checked);
+                h.Click("TwainMenuWithGUI2");
+                Assert.True(Settings.Default.TaramaShowTwainUI && h.Get<ToolStripMenuItem>("TwainMenuWithGUI").Checked);
+                Assert.False(h.Get<ToolStripMenuItem>("TwainMenu").Checked);
+                h.Click("WiaMenu1");
+                Assert.False(Settings.Default.IsTwain || Settings.Default.TaramaShowTwainUI);
+                Assert.True(h.Get<ToolStripMenuItem>("WiaMenu").Checked);
+
+                h.Click("CiftTarafliMenu");
+                h.Click("BosSayfayiSilMenu");
+                h.Click("AutoDeskew");
+                h.Click("OtomatikKaydetMenu1");
+                Assert.True(Settings.Default.TaramaOnluArkali && Settings.Default.TaramaBosSayfaSil && Settings.Default.TaramaAutoDeskew && Settings.Default.AutoSave);
+                Assert.True(h.Get<ToolStripMenuItem>("OtomatikKaydetMenu").Checked);
+                h.Click("CiftTarafliMenu");
+                Assert.False(Settings.Default.TaramaOnluArkali);
+
+                Ayarlar.TaramaSablonlariTable.AddTaramaSablonuRow(7, "Gri", 200, 1, "Gri", false, false, 0, "Default");
+                h.Call("ReloadTaramaSablonu");
+                ToolStripDropDownButton sablonlar = h.Get<ToolStripDropDownButton>("TaramaSablonMenu");
+                sablonlar.DropDownItems[1].PerformClick();
+                Assert.Equal(7, Settings.Default.TaramaSablonID);
+                Assert.Equal("Gri", sablonlar.Text);
+                Assert.Equal("(Gri,200 dpi)", h.Get<ToolStripItem>("TaramaSablonuBilgiMenu").Text);
+                Assert.False(((ToolStripMenuItem)sablonlar.DropDownItems[0]).Checked);
+            }
+        }
+
+        [Fact]
+        public void SettingsDialog_SavesAndAppliesEachTab()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Answering(() => h.Click("GenelAyarlarMenu"), onForm: f =>
+                {
+                    Assert.Same(Settings.Default, ((PropertyGrid)Harness.Field(f, "propertyGrid1")).SelectedObject);
+                    Settings.Default.MouseIndex = 0;
+                    Settings.Default.QualityIndex = 1;
+                    Harness.Invoke(f, "btnAyarKaydet_Click", null, EventArgs.Empty);
+                });
+                Assert.True(h.Get<ToolStripMenuItem>("PanMenu").Checked);
+                Assert.True(h.Get<ToolStripMenuItem>("DusukKaliteMenu2").Checked);
+                Assert.Equal(ImageViewer.ViewerMouseMode.MouseModePan, h.Viewer.MouseMode);
+
+                h.Answering(() => h.Click("GenelAyarlarMenu"), onForm: f =>
+                {
+                    Ayarlar.TaramaSablonlariTable.AddTaramaSablonuRow(2, "Renkli", 150, 2, "Renkli", true, false, 0, "Default");
+                    Harness.Invoke(f, "btnSablonKaydet_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal(2, h.Get<ToolStripDropDownButton>("TaramaSablonMenu").DropDownItems.Count);
+                Ayarlar.TaramaSablonlariTable.Clear();
+                Ayarlar.readSettingXML();
+                Assert.Equal(2, Ayarlar.TaramaSablonlariTable.Count);
+            }
+        }
+
+        [Fact]
+        public void ReloadInfoAboutAndExit()
+        {
+            using (Harness h = new Harness())
+            {
+                Ayarlar.TaramaSablonlariTable.AddTaramaSablonuRow(3, "Fotoğraf", 600, 2, "Renkli", true, false, 0, "Default");
+                Ayarlar.writeSettingXML();
+                Ayarlar.TaramaSablonlariTable.Clear();
+                h.Click("xMLAyarDosyalarınıYendenYükleToolStripMenuItem");
+                Assert.Equal(new[] { "Baskılı Metin", "Fotoğraf" }, Ayarlar.TaramaSablonlariTable.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Sablon"]));
+
+                h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg));
+                h.Answering(() => h.Click("bilgiToolStripMenuItem"));
+                h.Answering(() => h.Click("hakkındaToolStripMenuItem"));
+                Assert.Equal(new[] { Ayarlar.MemoryImageFolder + "\r\n\r\n" + h.Pages[0].FizikselAd, "RenleBex - 06/2020" }, h.Messages);
+
+                h.Click("çıkışToolStripMenuItem");
+                Assert.True(h.Form.IsDisposed || !h.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void AddPages_ClipboardWithoutAnImageIsRefused()
+        {
+            using (Harness h = new Harness())
+            {
+                Clipboard.SetText("metin");
+                h.Answering(() => h.Click("bellektenResimAlToolStripMenuItem"));
+                Assert.Equal(new[] { "Bellekte resim yok!" }, h.Messages);
+                Assert.Empty(h.Pages);
+            }
+        }
     }
 }
