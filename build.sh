@@ -6,6 +6,6 @@ cd "$(dirname "$0")"
 dotnet build Tests/Tests.csproj -c Release -nologo -v q
 if [ "$1" = "test" ]; then
   packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-  MONO_IOMAP=all xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  MONO_IOMAP=all timeout 1200 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     Tests/bin/Release/net48/Tests.dll -noshadow -parallel none
 fi

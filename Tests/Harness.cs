@@ -30,7 +30,8 @@ namespace RenleBex.Tests
             Ayarlar.MemoryImageFolder = Path.Combine(Folder, "Memory") + Path.DirectorySeparatorChar;
             Ayarlar.TessdataFolder = Path.Combine(Folder, "tessdata") + Path.DirectorySeparatorChar;
             Ayarlar.TaramaSablonlariTable.Clear();
-            Settings.Default.Reset();
+            foreach (System.Configuration.SettingsProperty p in Settings.Default.Properties)
+                Settings.Default[p.Name] = System.ComponentModel.TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
             if (beforeStart != null)
                 beforeStart();
             Form = new AnaMenu();
