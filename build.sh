@@ -3,6 +3,9 @@
 # "bash build.sh test" also runs the tests under Xvfb.
 set -e
 cd "$(dirname "$0")"
+mkdir -p stubs/telrotrac/bin
+gcc -shared -fPIC -O2 -o stubs/telrotrac/bin/libtelrotrac.so stubs/telrotrac/telrotrac.c \
+  $(pkg-config --cflags --libs tesseract lept)
 dotnet build Tests/Tests.csproj -c Release -nologo -v q
 if [ "$1" = "test" ]; then
   packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
