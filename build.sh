@@ -6,6 +6,9 @@ cd "$(dirname "$0")"
 mkdir -p stubs/telrotrac/bin
 gcc -shared -fPIC -O2 -o stubs/telrotrac/bin/libtelrotrac.so stubs/telrotrac/telrotrac.c \
   $(pkg-config --cflags --libs tesseract lept)
+mkdir -p stubs/gdi32/bin
+gcc -shared -fPIC -O2 -o stubs/gdi32/bin/libgdi32.so stubs/gdi32/gdi32.c \
+  $(pkg-config --cflags --libs fontconfig) -l:libgdiplus.so.0
 dotnet build Tests/Tests.csproj -c Release -nologo -v q
 if [ "$1" = "test" ]; then
   packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')

@@ -12,72 +12,72 @@ namespace Zalrodex
     public class ZBar
     {
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_scanner_create();
+        private static extern IntPtr zbar_image_scanner_create();
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_scanner_set_config(int scanner, int symbology, int config, int value);
+        private static extern int zbar_image_scanner_set_config(IntPtr scanner, int symbology, int config, int value);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_create();
+        private static extern IntPtr zbar_image_create();
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_set_format(int image, ulong format);
+        private static extern int zbar_image_set_format(IntPtr image, ulong format);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_set_size(int image, int width, int height);
+        private static extern int zbar_image_set_size(IntPtr image, int width, int height);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_set_data(int image, IntPtr data, ulong data_byte_length, IntPtr cleanup_hndlr);
+        private static extern int zbar_image_set_data(IntPtr image, IntPtr data, ulong data_byte_length, IntPtr cleanup_hndlr);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_free_data(int image);
+        private static extern int zbar_image_free_data(IntPtr image);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_scan_image(int scanner, int image);
+        private static extern int zbar_scan_image(IntPtr scanner, IntPtr image);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_first_symbol(int image);
+        private static extern IntPtr zbar_image_first_symbol(IntPtr image);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_symbol_next(int symbol);
+        private static extern IntPtr zbar_symbol_next(IntPtr symbol);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_symbol_get_type(int symbol);
+        private static extern int zbar_symbol_get_type(IntPtr symbol);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
         private static extern int zbar_get_symbol_name(int symbol);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern IntPtr zbar_symbol_get_data(int symbol);
+        private static extern IntPtr zbar_symbol_get_data(IntPtr symbol);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_symbol_get_data_length(int symbol);
+        private static extern int zbar_symbol_get_data_length(IntPtr symbol);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_image_destroy(int image);
+        private static extern int zbar_image_destroy(IntPtr image);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_symbol_get_loc_size(int symbol);
+        private static extern int zbar_symbol_get_loc_size(IntPtr symbol);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_symbol_get_loc_x(int symbol, uint index);
+        private static extern int zbar_symbol_get_loc_x(IntPtr symbol, uint index);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_symbol_get_loc_y(int symbol, uint index);
+        private static extern int zbar_symbol_get_loc_y(IntPtr symbol, uint index);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_scanner_destroy(int scanner);
+        private static extern int zbar_scanner_destroy(IntPtr scanner);
 
 
 
         public static List<Symbol> getBarcodes(Bitmap bmp)
         {
-            int scanner = ZBar.zbar_image_scanner_create();
+            IntPtr scanner = ZBar.zbar_image_scanner_create();
             List<Symbol> syms = new List<Symbol>();
 
             ZBar.zbar_image_scanner_set_config(scanner, 0, 0, 1);
-            int image = ZBar.zbar_image_create();
-            if (image == 0)
+            IntPtr image = ZBar.zbar_image_create();
+            if (image == IntPtr.Zero)
                 return syms;
             byte[] data = ZBar.getY800(bmp);
             IntPtr data_ptr = Marshal.AllocHGlobal(data.Length);
@@ -87,7 +87,7 @@ namespace Zalrodex
             ZBar.zbar_image_set_data(image, data_ptr, (ulong)data.Length, (IntPtr)0);
             if (ZBar.zbar_scan_image(scanner, image) > 0)
             {
-                for (int symbol = ZBar.zbar_image_first_symbol(image); symbol != 0;
+                for (IntPtr symbol = ZBar.zbar_image_first_symbol(image); symbol != IntPtr.Zero;
                     symbol = ZBar.zbar_symbol_next(symbol))
                 {
                     var s = new Symbol();
@@ -109,8 +109,8 @@ namespace Zalrodex
                     syms.Add(s);
                 }
             }
-            ZBar.zbar_image_destroy(image);
             ZBar.zbar_image_free_data(image);
+            ZBar.zbar_image_destroy(image);
             ZBar.zbar_scanner_destroy(scanner);
             Marshal.FreeHGlobal(data_ptr);
 
