@@ -18,12 +18,12 @@ namespace RenleBex.Tests
     /// </summary>
     public class OcrTests
     {
-        static readonly string Tessdata = Path.Combine(Path.GetDirectoryName(typeof(OcrTests).Assembly.Location), "tessdata") + Path.DirectorySeparatorChar;
+        internal static readonly string Tessdata = Path.Combine(Path.GetDirectoryName(typeof(OcrTests).Assembly.Location), "tessdata") + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// A white page with one line of text at each y, turned by angle degrees.
         /// </summary>
-        static Bitmap TextPage(float angle, params KeyValuePair<int, string>[] lines)
+        internal static Bitmap TextPage(float angle, params KeyValuePair<int, string>[] lines)
         {
             Bitmap bmp = new Bitmap(900, 500);
             bmp.SetResolution(300, 300);
@@ -40,12 +40,12 @@ namespace RenleBex.Tests
             return bmp;
         }
 
-        static KeyValuePair<int, string> Line(int y, string text)
+        internal static KeyValuePair<int, string> Line(int y, string text)
         {
             return new KeyValuePair<int, string>(y, text);
         }
 
-        static Harness StartWithPage(Bitmap page)
+        internal static Harness StartWithPage(Bitmap page)
         {
             Harness h = new Harness();
             Ayarlar.TessdataFolder = Tessdata;
