@@ -199,13 +199,14 @@ namespace RenleBex.Tests
         }
 
         /// <summary>
-        /// Drags a selection on the viewer from one image point to another, with the left button.
+        /// Drags a selection on the viewer from one image point to another, with the left button,
+        /// at the place where the viewer draws those points.
         /// </summary>
         public void Select(Point from, Point to)
         {
             ImageViewer v = Viewer;
-            int dx = (int)Field(v, "sDrawX") - v.HorizontalScroll.Value;
-            int dy = (int)Field(v, "sDrawY") - v.VerticalScroll.Value;
+            int dx = (int)Field(v, "sDrawX") + v.AutoScrollPosition.X;
+            int dy = (int)Field(v, "sDrawY") + v.AutoScrollPosition.Y;
             Func<Point, Point> client = p => new Point(dx + (int)(p.X * v.Zoom), dy + (int)(p.Y * v.Zoom));
             Invoke(v, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, client(from).X, client(from).Y, 0));
             Invoke(v, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, client(to).X, client(to).Y, 0));

@@ -68,6 +68,7 @@ namespace RenleBex.Tests
                 Assert.Equal(new[] { "Lütfen alan seçiniz." }, h.Messages);
                 Assert.Equal(" ", text.Text);
 
+                h.Click("FitZoomButton");
                 h.Select(new Point(20, 40), new Point(700, 140));
                 h.Click("GetirMenu");
                 Assert.Equal(" Merhaba Dunya", text.Text);

@@ -164,6 +164,10 @@ namespace RenleBex
                 int Y = ((int)(this.OdakY * Zoom)) - this.Height / 2;
                 AutoScrollPosition = new Point((X > 0) ? X : 0, (Y > 0) ? Y : 0);
             }
+            // The mouse mapping reads the scroll bars' Value; Mono leaves a hidden bar's Value
+            // where it was, so it is set to the position here.
+            HorizontalScroll.Value = -AutoScrollPosition.X;
+            VerticalScroll.Value = -AutoScrollPosition.Y;
         }
         #endregion
         #region OnPaint
