@@ -146,20 +146,37 @@ static int keepData(l_uint8 *data, size_t size, unsigned char **out)
     return data ? (int)size : 0;
 }
 
+/* Recognizes pix (then freed) and keeps its text and/or its characters; returns the text's length
+ * when text is asked for, else the number of characters. */
+static int recognize(PIX *pix, const char *langPath, const char *lang, const char *whitelist, char **text, EANYCHARCODE **chars, int *charLen)
+{
+    int n = 0;
+    if (text)
+        *text = NULL;
+    if (chars) {
+        *chars = NULL;
+        *charLen = 0;
+    }
+    if (!pix)
+        return 0;
+    TessBaseAPI *api = startOcr(pix, langPath, lang, whitelist);
+    if (api) {
+        if (chars)
+            n = *charLen = keepChars(api, chars);
+        if (text)
+            n = keepText(api, text);
+        endOcr(api);
+    }
+    pixDestroy(&pix);
+    return n;
+}
+
 static int fileToText(const char *file, const char *langPath, const char *lang, int hasDeskew, const char *whitelist, char **text)
 {
     char *path = unixPath(file);
     PIX *pix = prepare(pixRead(path), hasDeskew);
     free(path);
-    *text = NULL;
-    if (!pix)
-        return 0;
-    TessBaseAPI *api = startOcr(pix, langPath, lang, whitelist);
-    int len = api ? keepText(api, text) : 0;
-    if (api)
-        endOcr(api);
-    pixDestroy(&pix);
-    return len;
+    return recognize(pix, langPath, lang, whitelist, text, NULL, NULL);
 }
 
 int ImageFile2Text(const char *file, const char *langPath, const char *lang, int hasDeskew, char **text)
@@ -174,49 +191,18 @@ int ImageFile2TextNumeric(const char *file, const char *langPath, const char *la
 
 int convertBMPtoText(const unsigned char *bmp, int len, const char *langPath, const char *lang, int hasDeskew, char **text)
 {
-    PIX *pix = prepare(pixReadMem(bmp, len), hasDeskew);
-    *text = NULL;
-    if (!pix)
-        return 0;
-    TessBaseAPI *api = startOcr(pix, langPath, lang, NULL);
-    int n = api ? keepText(api, text) : 0;
-    if (api)
-        endOcr(api);
-    pixDestroy(&pix);
-    return n;
+    return recognize(prepare(pixReadMem(bmp, len), hasDeskew), langPath, lang, NULL, text, NULL, NULL);
 }
 
 int convertBMPtoETEXT(const unsigned char *bmp, int len, const char *langPath, const char *lang, int hasDeskew, EANYCHARCODE **chars)
 {
-    PIX *pix = prepare(pixReadMem(bmp, len), hasDeskew);
-    *chars = NULL;
-    if (!pix)
-        return 0;
-    TessBaseAPI *api = startOcr(pix, langPath, lang, NULL);
-    int n = api ? keepChars(api, chars) : 0;
-    if (api)
-        endOcr(api);
-    pixDestroy(&pix);
-    return n;
+    int n;
+    return recognize(prepare(pixReadMem(bmp, len), hasDeskew), langPath, lang, NULL, NULL, chars, &n);
 }
 
 int convertBMPtoTextETEXT(const unsigned char *bmp, int len, const char *langPath, const char *lang, int hasDeskew, char **text, EANYCHARCODE **chars, int *charLen)
 {
-    PIX *pix = prepare(pixReadMem(bmp, len), hasDeskew);
-    *text = NULL;
-    *chars = NULL;
-    *charLen = 0;
-    if (!pix)
-        return 0;
-    TessBaseAPI *api = startOcr(pix, langPath, lang, NULL);
-    int n = 0;
-    if (api) {
-        n = keepText(api, text);
-        *charLen = keepChars(api, chars);
-        endOcr(api);
-    }
-    pixDestroy(&pix);
-    return n;
+    return recognize(prepare(pixReadMem(bmp, len), hasDeskew), langPath, lang, NULL, text, chars, charLen);
 }
 
 int deskewImageFile(const char *file)
