@@ -16,7 +16,7 @@ namespace RenleBex.Tests
     /// </summary>
     public class AnaMenuJobTests
     {
-        static string Data(string name)
+        internal static string Data(string name)
         {
             return Path.Combine(Path.GetDirectoryName(typeof(AnaMenuJobTests).Assembly.Location), "data", name);
         }

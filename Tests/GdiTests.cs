@@ -17,11 +17,6 @@ namespace RenleBex.Tests
     /// </summary>
     public class GdiTests
     {
-        static string Data(string name)
-        {
-            return Path.Combine(Path.GetDirectoryName(typeof(GdiTests).Assembly.Location), "data", name);
-        }
-
         static Bitmap Page(int width, int height, Rectangle black)
         {
             Bitmap bmp = new Bitmap(width, height);
@@ -121,7 +116,7 @@ namespace RenleBex.Tests
         [Fact]
         public void Barcodes_QrAndEan13WithCornersAndNoneOnAPlainPage()
         {
-            using (Bitmap qr = new Bitmap(Data("qr.png")))
+            using (Bitmap qr = new Bitmap(AnaMenuJobTests.Data("qr.png")))
             {
                 Zalrodex.Symbol s = Assert.Single(ZBar.getBarcodes(qr));
                 Assert.Equal("EDYS-QR-123", s.data);
@@ -129,7 +124,7 @@ namespace RenleBex.Tests
                 Assert.Equal(4, s.xs.Length);
                 Assert.All(s.xs.Concat(s.ys), v => Assert.InRange(v, 10, qr.Width - 10));
             }
-            using (Bitmap ean = new Bitmap(Data("ean13.png")))
+            using (Bitmap ean = new Bitmap(AnaMenuJobTests.Data("ean13.png")))
             {
                 Zalrodex.Symbol s = Assert.Single(ZBar.getBarcodes(ean));
                 Assert.Equal("5901234123457", s.data);

@@ -126,9 +126,8 @@ namespace RenleBex
                                     continue;
                                 }
                                 using (MemoryStream imgStream = new MemoryStream(xObject.Stream.Value))
-                                {
-                                    HafizayaResimYukle(new Bitmap(Image.FromStream(imgStream)), true, isSaveFile, true, false, firstPage, xmlFilePath, "", dosya.FullName);
-                                }
+                                using (Image img = Image.FromStream(imgStream))
+                                    HafizayaResimYukle(new Bitmap(img), true, isSaveFile, true, false, firstPage, xmlFilePath, "", dosya.FullName);
                             }
                         }
                     }

@@ -34,7 +34,6 @@ namespace RenleBex
             // Each item reads "<code> - <name>", so the code is the text before the first " - ".
             string item = listBox1.SelectedItem.ToString();
             Settings.Default.Lang = item.Substring(0, item.IndexOf(" - "));
-            Settings.Default.Save();
             sOK = true;
             Close();
         }

@@ -109,11 +109,6 @@ int DeleteObject(void *object)
     return object != NULL;
 }
 
-int InvalidateRect(void *hwnd, void *rect, int erase)
-{
-    return 1;
-}
-
 void *CreateDIBSection(void *hdc, const BITMAPINFO *bmi, unsigned int usage, void **bits, void *section, unsigned int offset)
 {
     int height = bmi->biHeight < 0 ? -bmi->biHeight : bmi->biHeight;
