@@ -147,6 +147,36 @@ namespace RenleBex.Tests
         }
 
         [Fact]
+        public void Print_CurrentPageReachesThePdfPrinter()
+        {
+            // The PDF printer that stubs/printer/setup.sh adds writes each job to ~/PDF.
+            string output = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            using (Harness h = new Harness())
+            {
+                h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg), h.MakeImage("b.png", ImageFormat.Png));
+                h.Answering(() => h.Key(Keys.Control | Keys.P), onForm: f => ((Button)Harness.Field(Harness.Field(f, "owner"), "accept_button")).PerformClick());
+            }
+            int pages = 0;
+            for (int i = 0; i < 60 && pages == 0; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+                FileInfo pdf = Directory.Exists(output) ? new DirectoryInfo(output).GetFiles("*.pdf").FirstOrDefault(x => x.LastWriteTime >= start) : null;
+                try
+                {
+                    if (pdf != null)
+                        using (var doc = PdfReader.Open(pdf.FullName, PdfDocumentOpenMode.Import))
+                            pages = doc.PageCount;
+                }
+                catch (Exception)
+                {
+                    // cups-pdf is still writing it.
+                }
+            }
+            Assert.Equal(1, pages);
+        }
+
+        [Fact]
         public void Navigate_ButtonsKeysAndThumbnailClick()
         {
             using (Harness h = new Harness())

@@ -139,7 +139,7 @@ namespace RenleBex.Tests
                         Messages.Add((string)Field(f, "msgbox_text"));
                         f.DialogResult = reply;
                     }
-                    else if (f.GetType().Name == "DialogForm")
+                    else if (f.GetType().Name == "DialogForm" && Field(f, "owner") is FileDialog)
                     {
                         object dialog = Field(f, "owner");
                         ((ComboBox)Field(dialog, "fileTypeComboBox")).SelectedIndex = filterIndex - 1;
