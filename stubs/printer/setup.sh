@@ -6,7 +6,7 @@
 set -e
 SUDO=""
 [ "$(id -u)" != 0 ] && SUDO=sudo
-if ! command -v cupsd >/dev/null || [ ! -e /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd ]; then
+if [ ! -x /usr/sbin/cupsd ] || [ ! -e /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd ]; then
   $SUDO apt-get update -qq
   $SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends \
     cups printer-driver-cups-pdf >/dev/null
