@@ -46,7 +46,9 @@ namespace RenleBex.Tests
             {
                 Ayarlar.TaramaSablonlariTable.AddTaramaSablonuRow(1, "Baskılı Metin", 300, 0, "Siyah-Beyaz", false, true, 0, "Default");
                 Ayarlar.TaramaSablonlariTable.AddTaramaSablonuRow(2, "Renkli", 150, 2, "Renkli", true, false, 0, "Default");
-                Ayarlar.TaramaSablonlariTable.WriteXml(Path.Combine(Ayarlar.AppFolder, "TaramaSablonlari.xml"));
+                string xml = Path.Combine(Ayarlar.AppFolder, "TaramaSablonlari.xml");
+                Ayarlar.TaramaSablonlariTable.WriteXml(xml);
+                File.WriteAllText(xml, File.ReadAllText(xml).Replace("</DocumentElement>", "<TaramaSablonu /></DocumentElement>"));
                 Ayarlar.TaramaSablonlariTable.Clear();
                 Settings.Default.TaramaSablonID = 2;
                 Settings.Default.MouseIndex = 0;
@@ -54,7 +56,7 @@ namespace RenleBex.Tests
             }))
             {
                 ToolStripDropDownButton sablonlar = h.Get<ToolStripDropDownButton>("TaramaSablonMenu");
-                Assert.Equal(new[] { "Baskılı Metin", "Renkli" }, sablonlar.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "Baskılı Metin", "Renkli", "" }, sablonlar.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
                 Assert.Equal("Renkli", sablonlar.Text);
                 Assert.Equal("(Renkli,150 dpi,Orjinal)", h.Get<ToolStripItem>("TaramaSablonuBilgiMenu").Text);
                 Assert.True(h.Get<ToolStripMenuItem>("PanMenu2").Checked);
@@ -580,6 +582,33 @@ namespace RenleBex.Tests
                 Ayarlar.TaramaSablonlariTable.Clear();
                 Ayarlar.readSettingXML();
                 Assert.Equal(2, Ayarlar.TaramaSablonlariTable.Count);
+            }
+        }
+
+        [Fact]
+        public void SettingsDialog_TemplateTypedIntoTheGridIsSavedAndListed()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Answering(() => h.Click("GenelAyarlarMenu"), onForm: f =>
+                {
+                    ((TabControl)Harness.Field(f, "tabControl1")).SelectedIndex = 1;
+                    DataGridView grid = (DataGridView)Harness.Field(f, "dataGridView1");
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                    foreach (string value in new[] { "2", "Gri 150", "150", "1", "Gri" })
+                    {
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = value;
+                        Harness.Invoke(grid, "ProcessTabKey", Keys.Tab);
+                    }
+                    ((Button)Harness.Field(f, "btnSablonKaydet")).PerformClick();
+                });
+                Ayarlar.TaramaSablonlariTable.Clear();
+                Ayarlar.readSettingXML();
+                Assert.Contains(Ayarlar.TaramaSablonlariTable.Rows.Cast<DataSet1.TaramaSablonuRow>(), r => r.ID == 2 && r.Sablon == "Gri 150" && r.Resolution == 150);
+                ToolStripItem sablon = h.Get<ToolStripDropDownButton>("TaramaSablonMenu").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Gri 150");
+                sablon.PerformClick();
+                Assert.Equal("(Gri,150 dpi,OCR)", h.Get<ToolStripItem>("TaramaSablonuBilgiMenu").Text);
             }
         }
 

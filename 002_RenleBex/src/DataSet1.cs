@@ -23,6 +23,10 @@ namespace RenleBex
                 DoOCRColumn = Columns.Add("DoOCR", typeof(bool));
                 EvrakSablonIDColumn = Columns.Add("EvrakSablonID", typeof(int));
                 EvrakSablonTextColumn = Columns.Add("EvrakSablonText", typeof(string));
+                // A value left unset in the grid or the XML takes the default template's.
+                object[] varsayilan = { 0, "", 300, 0, "Siyah-Beyaz", false, true, 0, "Default" };
+                for (int i = 0; i < Columns.Count; i++)
+                    Columns[i].DefaultValue = varsayilan[i];
             }
 
             public DataColumn IDColumn { get; private set; }
@@ -73,33 +77,39 @@ namespace RenleBex
                 tableTaramaSablonu = (TaramaSablonuDataTable)Table;
             }
 
+            // An unset value reads as the column's default: Mono's ReadXml leaves what the XML lacks unset.
+            private object Deger(DataColumn column)
+            {
+                return IsNull(column) ? column.DefaultValue : this[column];
+            }
+
             public int ID
             {
-                get { return (int)this[tableTaramaSablonu.IDColumn]; }
+                get { return (int)Deger(tableTaramaSablonu.IDColumn); }
             }
             public string Sablon
             {
-                get { return (string)this[tableTaramaSablonu.SablonColumn]; }
+                get { return (string)Deger(tableTaramaSablonu.SablonColumn); }
             }
             public int Resolution
             {
-                get { return (int)this[tableTaramaSablonu.ResolutionColumn]; }
+                get { return (int)Deger(tableTaramaSablonu.ResolutionColumn); }
             }
             public int TaramaModu
             {
-                get { return (int)this[tableTaramaSablonu.TaramaModuColumn]; }
+                get { return (int)Deger(tableTaramaSablonu.TaramaModuColumn); }
             }
             public string TaramaModuText
             {
-                get { return (string)this[tableTaramaSablonu.TaramaModuTextColumn]; }
+                get { return (string)Deger(tableTaramaSablonu.TaramaModuTextColumn); }
             }
             public bool SaveOrginal
             {
-                get { return (bool)this[tableTaramaSablonu.SaveOrginalColumn]; }
+                get { return (bool)Deger(tableTaramaSablonu.SaveOrginalColumn); }
             }
             public bool DoOCR
             {
-                get { return (bool)this[tableTaramaSablonu.DoOCRColumn]; }
+                get { return (bool)Deger(tableTaramaSablonu.DoOCRColumn); }
             }
         }
 

@@ -30,6 +30,7 @@ namespace RenleBex
         private void btnSablonKaydet_Click(object sender, EventArgs e)
         {
             dataGridView1.EndEdit();
+            BindingContext[dataGridView1.DataSource].EndCurrentEdit();
             isOKTaramaSablonu = Ayarlar.writeSettingXML();
             Close();
         }
