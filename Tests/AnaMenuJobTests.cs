@@ -586,6 +586,21 @@ namespace RenleBex.Tests
         }
 
         [Fact]
+        public void SettingsDialog_SavedDefaultsComeBackAfterARestart()
+        {
+            using (Harness h = new Harness())
+            {
+                // Mono's settings file, as its provider names it: a start with no saved settings.
+                Type provider = typeof(System.Configuration.LocalFileSettingsProvider).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider");
+                File.Delete(Path.Combine((string)provider.GetField("userLocalPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null), "user.config"));
+                Settings.Default.Reload();
+                h.Answering(() => h.Click("GenelAyarlarMenu"), onForm: f => ((Button)Harness.Field(f, "btnAyarKaydet")).PerformClick());
+                Settings.Default.Reload();
+                Assert.Equal("tur", Settings.Default.Lang);
+            }
+        }
+
+        [Fact]
         public void SettingsDialog_TemplateTypedIntoTheGridIsSavedAndListed()
         {
             using (Harness h = new Harness())

@@ -307,5 +307,14 @@ namespace RenleBex.Properties {
                 this["UseMarginForBlank"] = value;
             }
         }
+        
+        // Mono writes a setting still at its default as an empty value, which reads back as "" for a
+        // string; a value set in code is written as it is.
+        public override void Save() {
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
     }
 }
