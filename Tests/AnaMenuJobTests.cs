@@ -378,6 +378,10 @@ namespace RenleBex.Tests
             {
                 TextBox text = h.Get<TextBox>("textBoxDosyaAciklama");
                 text.Text = "Merhaba dünya";
+                // A right-click; Mono's own text box menu would open first, in a loop no test can end.
+                Assert.Null(Harness.Field(text, "context_menu"));
+                Harness.Invoke(text, "WndProc", Message.Create(text.Handle, 0x7B /* WM_CONTEXTMENU */, text.Handle, IntPtr.Zero));
+                Assert.True(h.Get<ContextMenuStrip>("contextMenuMetin").Visible);
                 h.Click("mnTumunuSec");
                 Assert.Equal(text.Text.Length, text.SelectionLength);
                 text.Select(0, 7);

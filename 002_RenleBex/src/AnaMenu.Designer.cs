@@ -1249,6 +1249,7 @@ namespace RenleBex
             // textBoxDosyaAciklama
             // 
             this.textBoxDosyaAciklama.AllowDrop = true;
+            this.textBoxDosyaAciklama.ContextMenu = null;
             this.textBoxDosyaAciklama.ContextMenuStrip = this.contextMenuMetin;
             this.textBoxDosyaAciklama.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxDosyaAciklama.Multiline = true;
