@@ -73,6 +73,15 @@ namespace RenleBex.Tests
                 }
                 using (PdfDocument doc = PdfReader.Open(new MemoryStream(IAClass.ImageToPDFNoOCR(page)), PdfDocumentOpenMode.Import))
                     Assert.False(HasEmbeddedFont(doc));
+
+                // A black-white page, as the library's own conversion gives it.
+                using (Bitmap bw = IAlgClass.CopyToBpp(page, 1))
+                {
+                    pdf = IAClass.ImageToPDFX(bw, OcrTests.Tessdata, "eng", false, out text);
+                    Assert.Equal("Hello World", text.Trim());
+                    Assert.Equal(1, PdfReader.Open(new MemoryStream(pdf), PdfDocumentOpenMode.Import).PageCount);
+                    Assert.Equal(1, PdfReader.Open(new MemoryStream(IAClass.ImageToPDFNoOCR(bw)), PdfDocumentOpenMode.Import).PageCount);
+                }
             }
         }
 

@@ -251,7 +251,10 @@ int convertBMPtoPDF(const unsigned char *bmp, int len, const char *langPath, con
     snprintf(image, sizeof image, "%s/page.png", dir);
     snprintf(base, sizeof base, "%s/page", dir);
     snprintf(out, sizeof out, "%s/page.pdf", dir);
-    pixWrite(image, pix, IFF_PNG);
+    /* Tesseract's PDF takes a 1-bit PNG's pixels inverted; as 8-bit grey the page keeps its colours. */
+    PIX *page = pixGetDepth(pix) == 1 ? pixConvertTo8(pix, 0) : pixClone(pix);
+    pixWrite(image, page, IFF_PNG);
+    pixDestroy(&page);
 
     char *path = unixPath(langPath);
     TessBaseAPI *api = TessBaseAPICreate();
