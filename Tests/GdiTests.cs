@@ -111,14 +111,17 @@ namespace RenleBex.Tests
         [Fact]
         public void IsBlank_ByThePercentageOfDarkPixels()
         {
-            // 640 pixels make whole 32-bit rows at 1 bit, with no padding bytes to count as dark.
-            Rectangle all = new Rectangle(0, 0, 640, 800);
-            using (Bitmap white = Page(640, 800, Rectangle.Empty))
+            // 630 pixels leave padding bits at the end of each 1-bit row; they count for nothing.
+            Rectangle all = new Rectangle(0, 0, 630, 800);
+            using (Bitmap white = Page(630, 800, Rectangle.Empty))
                 Assert.True(IAlgClass.isBlank(white, 1, all));
-            using (Bitmap tenth = Page(640, 800, new Rectangle(0, 0, 640, 80)))
+            using (Bitmap tenth = Page(630, 800, new Rectangle(0, 0, 630, 80)))
             {
                 Assert.False(IAlgClass.isBlank(tenth, 5, all));
                 Assert.True(IAlgClass.isBlank(tenth, 20, all));
+                // Only the scan area counts: the dark band lies above it, or fills a fifth of it.
+                Assert.True(IAlgClass.isBlank(tenth, 1, new Rectangle(0, 400, 630, 400)));
+                Assert.False(IAlgClass.isBlank(tenth, 15, new Rectangle(3, 0, 300, 400)));
             }
         }
 

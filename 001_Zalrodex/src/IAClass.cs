@@ -48,8 +48,7 @@ namespace Zalrodex
 
         public static int DeskewImgFile(string file_name)
         {
-            deskewImageFile(file_name);
-            return 1;
+            return deskewImageFile(file_name);
         }
         public static string ImgFile2Text(string file_name, string LangPath, string LangID, bool hasDeskew)
         {
@@ -240,11 +239,9 @@ namespace Zalrodex
             Marshal.FreeHGlobal(BMPData);
             
             Bitmap im = null; ;
-            using (MemoryStream ms = new MemoryStream(byteDeskewedBMPData))
-            {
-                im = System.Drawing.Image.FromStream(ms) as Bitmap;
-                ms.Close();
-            }
+            // The stream stays open until im is disposed: an image from Image.FromStream reads it.
+            MemoryStream ms = new MemoryStream(byteDeskewedBMPData);
+            im = System.Drawing.Image.FromStream(ms) as Bitmap;
 
             Bitmap tmpBmp = null;
             if (im.PixelFormat == System.Drawing.Imaging.PixelFormat.Format1bppIndexed)
@@ -265,6 +262,7 @@ namespace Zalrodex
             }
             im.Dispose();
             im = null;
+            ms.Close();
             GCHandle pin = GCHandle.Alloc(Imgdata, GCHandleType.Pinned);
             GCHandle pin2 = GCHandle.Alloc(byteDeskewedBMPData, GCHandleType.Pinned);
             Imgdata = null;

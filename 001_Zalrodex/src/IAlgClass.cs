@@ -69,7 +69,7 @@ namespace Zalrodex
             int adetPix = 0;
             using (Bitmap bmp = CopyToBpp(image, 1))
             {
-                System.Drawing.Imaging.BitmapData bmData = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height),
+                System.Drawing.Imaging.BitmapData bmData = bmp.LockBits(scanArea,
                                             System.Drawing.Imaging.ImageLockMode.ReadWrite, bmp.PixelFormat);
 
                 adetPix = Perm * bmData.Height*bmData.Width/100;
@@ -82,7 +82,8 @@ namespace Zalrodex
                         byte* current = (byte*)bmData.Scan0 + i * bmData.Stride;
                         for (int j = 0; j < bmData.Width; j++)
                         {
-                            if (current[j] < 240)
+                            // 1 bit a pixel, the leftmost in the high bit; 0 is black in the palette.
+                            if ((current[j >> 3] & (0x80 >> (j & 7))) == 0)
                             {
                                 blackPix++;
                             }
@@ -128,23 +129,23 @@ namespace Zalrodex
                 case System.Drawing.Imaging.PixelFormat.Format16bppGrayScale:
                 case System.Drawing.Imaging.PixelFormat.Format16bppRgb555:
                 case System.Drawing.Imaging.PixelFormat.Format16bppRgb565:
-                    result = 16 + 6;
+                    result = 16;
                     break;
                 case System.Drawing.Imaging.PixelFormat.Format24bppRgb:
-                    result = 24 + 12;
+                    result = 24;
                     break;
                 case System.Drawing.Imaging.PixelFormat.Format32bppArgb:
                 case System.Drawing.Imaging.PixelFormat.Format32bppPArgb:
                 case System.Drawing.Imaging.PixelFormat.Format32bppRgb:
                 case System.Drawing.Imaging.PixelFormat.Canonical:
-                    result = 32 + 18;
+                    result = 32;
                     break;
                 case System.Drawing.Imaging.PixelFormat.Format48bppRgb:
-                    result = 48 + 24;
+                    result = 48;
                     break;
                 case System.Drawing.Imaging.PixelFormat.Format64bppArgb:
                 case System.Drawing.Imaging.PixelFormat.Format64bppPArgb:
-                    result = 64 + 36;
+                    result = 64;
                     break;
             }
 
@@ -244,9 +245,10 @@ namespace Zalrodex
             // Make a true copy as a 32-bit image, since we know that this format is well-supported.
             // We could have queried the pixel format before drawing to get a correct palette.
 
+            Bitmap n = null;
             if (b.PixelFormat != System.Drawing.Imaging.PixelFormat.Format32bppPArgb)
             {
-                Bitmap n = new Bitmap(w, h, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+                n = new Bitmap(w, h, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
                 System.Drawing.Graphics G = System.Drawing.Graphics.FromImage(n);
                 G.DrawImage(b, r, 0, 0, w, h, System.Drawing.GraphicsUnit.Pixel);
                 G.Dispose();
@@ -284,6 +286,7 @@ namespace Zalrodex
 
             output.UnlockBits(outdata);
             b.UnlockBits(indata);
+            if (n != null) n.Dispose();
             return output;
         }
     }//class IAlgClass

@@ -66,7 +66,7 @@ namespace Zalrodex
         private static extern int zbar_symbol_get_loc_y(IntPtr symbol, uint index);
 
         [DllImport("libzbar-0.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int zbar_scanner_destroy(IntPtr scanner);
+        private static extern int zbar_image_scanner_destroy(IntPtr scanner);
 
 
 
@@ -111,7 +111,7 @@ namespace Zalrodex
             }
             ZBar.zbar_image_free_data(image);
             ZBar.zbar_image_destroy(image);
-            ZBar.zbar_scanner_destroy(scanner);
+            ZBar.zbar_image_scanner_destroy(scanner);
             Marshal.FreeHGlobal(data_ptr);
 
             return syms;
