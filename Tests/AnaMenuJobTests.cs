@@ -73,7 +73,7 @@ namespace RenleBex.Tests
                 string txt = Path.Combine(h.Folder, "not.txt");
                 File.WriteAllText(txt, "no image");
                 h.AddPages(h.MakeImage("a.jpg", ImageFormat.Jpeg), h.MakeImage("b.png", ImageFormat.Png, 200, 100),
-                    h.MakeImage("c.bmp", ImageFormat.Bmp), Data("iki_sayfa.tif"), txt);
+                    h.MakeImage("c.bmp", ImageFormat.Bmp, 40, 40), Data("iki_sayfa.tif"), txt);
 
                 Assert.Equal(5, h.Pages.Count);
                 Assert.Equal(new[] { "Evrak 1-1", "Evrak 1-2", "Evrak 1-3", "Evrak 1-4", "Evrak 1-5" }, h.Pages.Select(p => p.InfoText));
@@ -81,6 +81,8 @@ namespace RenleBex.Tests
                 Assert.Equal("5/5", h.Get<ToolStripItem>("SayfaGosterMenu").Text);
                 using (Bitmap b = h.PageFile(1))
                     Assert.Equal(new Size(200, 100), b.Size);
+                using (Bitmap b = h.PageFile(2))
+                    Assert.Equal(new Size(40, 40), b.Size);
                 using (Bitmap b = h.PageFile(4))
                     Assert.Equal(new Size(120, 160), b.Size);
                 foreach (ImageInfo page in h.Pages)
@@ -508,6 +510,18 @@ namespace RenleBex.Tests
                 Assert.Equal(60, h.Strip.ItemWidht);
                 h.Click("KucultMenu");
                 Assert.Equal(74, h.Strip.ItemHeight);
+                // A page added now gets its preview at 54x74: the 55x75 thumbnail fits in 54x73,
+                // leaving the last row to the item's colour.
+                h.AddPages(h.MakeImage("b.png", ImageFormat.Png, 550, 750));
+                h.Strip.Refresh();
+                Assert.Equal(Color.Silver.ToArgb(), h.Pages[3].smallImage.GetPixel(40, 73).ToArgb());
+                // The strip's scroll bar follows its size.
+                h.Form.Height = 300;
+                Application.DoEvents();
+                Assert.True(h.Strip.VerticalScroll.Visible);
+                h.Form.Height = 700;
+                Application.DoEvents();
+                Assert.False(h.Strip.VerticalScroll.Visible);
 
                 SplitContainer split = h.Get<SplitContainer>("splitContainer1");
                 h.Key(Keys.F9);
@@ -519,11 +533,11 @@ namespace RenleBex.Tests
 
                 h.Pages[2].barcodeValue = "X";
                 h.Key(Keys.Control | Keys.F5);
-                Assert.Equal(new[] { "Evrak 1-1", "Evrak 1-2", "Evrak 2-1" }, h.Pages.Select(p => p.InfoText));
-                Assert.Equal("Toplam 2 Evrak 3 Sayfa", h.Get<ToolStripItem>("bilgiCubugu").Text);
+                Assert.Equal(new[] { "Evrak 1-1", "Evrak 1-2", "Evrak 2-1", "Evrak 2-2" }, h.Pages.Select(p => p.InfoText));
+                Assert.Equal("Toplam 2 Evrak 4 Sayfa", h.Get<ToolStripItem>("bilgiCubugu").Text);
                 h.Click("ilkSayfaMenu");
                 h.Click("listeyiYenileToolStripMenuItem");
-                Assert.Equal(2, h.Current);
+                Assert.Equal(3, h.Current);
             }
         }
 

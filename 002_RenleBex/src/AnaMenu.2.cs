@@ -328,6 +328,7 @@ namespace RenleBex
             // Blocks the UI thread until the scanner tool exits. scanner.xml is only read after
             // that.
             scanner.WaitForExit();
+            scanner.Dispose();
 
             if (!File.Exists(Ayarlar.AppFolder+"\\"+"scanner.xml"))
             {
@@ -491,6 +492,7 @@ namespace RenleBex
                 ayarlariUygula();
             else if (ga.isOKTaramaSablonu)
                 ReloadTaramaSablonu();
+            ga.Dispose();
 
         }
 
@@ -637,13 +639,13 @@ namespace RenleBex
             if (imageList != null)
             {
                 MemoryStream allMemory = new MemoryStream ();
+                List<Bitmap> copiedImgList = new List<Bitmap> ();
 
                 try
                 {
                     // The TIFF encoder is picked by its FormatDescription, which must equal "TIFF"
                     // exactly. If none matches, null is returned and Save throws into the catch.
                     ImageCodecInfo info = getCodecForstring("TIFF");
-                    List<Bitmap> copiedImgList = new List<Bitmap> ();
                     for (int i = 0; i < imageList.Count; i++)
                     {
                         copiedImgList.Add((Bitmap)imageList[i].Clone());
@@ -687,6 +689,9 @@ namespace RenleBex
                 catch (Exception e)
                 {
                     globalClass.WriteExc("saveMultipageV2 >> "+e.Message);
+                    allMemory.Dispose();
+                    foreach (Bitmap bmp in copiedImgList)
+                        bmp.Dispose();
                     return false;
                 }
 

@@ -272,7 +272,9 @@ namespace RenleBex
                 Rectangle rectCoordinatesOnDocument = this.myPictureBox1.GetRectCoordinatesOnDocument();
                 // Works on a copy, so the image shown in the viewer is not the bitmap being
                 // cropped and saved.
-                Bitmap bitmap = new Bitmap(this.myPictureBox1.Image.Clone() as Image);
+                Bitmap bitmap;
+                using (Image image = this.myPictureBox1.Image.Clone() as Image)
+                    bitmap = new Bitmap(image);
                 Bitmap bitmap2 = bitmap.Clone(rectCoordinatesOnDocument, pixelFormat);
                 GCHandle value = GCHandle.Alloc(bitmap2, GCHandleType.Normal);
                 GCHandle value2 = GCHandle.Alloc(bitmap, GCHandleType.Normal);
@@ -656,6 +658,7 @@ namespace RenleBex
 			if (fileInfo.DirectoryName.ToLower() + Path.DirectorySeparatorChar == Ayarlar.MemoryImageFolder.ToLower())
 			{
 				MessageBox.Show(this, "Memory klasöründen dosya seçilemez!", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				openFileDialog.Dispose();
 				return;
 			}
 			WAIT wait = new WAIT();

@@ -244,7 +244,7 @@ namespace RenleBex
                     }
 
 
-                    outputDocument.Options.NoCompression = true;
+                    outputDocument.Options.NoCompression = false;
                     outputDocument.Options.CompressContentStreams = true;
                     try
                     {
@@ -278,7 +278,8 @@ namespace RenleBex
                         GCHandle restream = GCHandle.Alloc(s, GCHandleType.Normal);
                         // The bitmap is copied so the stream can be closed, because an image from
                         // Image.FromStream needs its stream for as long as it is used.
-                        bmps.Add(new Bitmap(Image.FromStream(s)));
+                        using (Image image = Image.FromStream(s))
+                            bmps.Add(new Bitmap(image));
                         s.Close(); s.Dispose(); s = null;
                         rebyte.Free(); restream.Free();
                         GC.Collect();
@@ -306,6 +307,8 @@ namespace RenleBex
                     gc_ms.Free();
                     rm.Free();
                 }
+                foreach (Bitmap bmp in bmps)
+                    bmp.Dispose();
                 bmps = null;
                 rebmps.Free();
                 GC.Collect();
@@ -366,7 +369,7 @@ namespace RenleBex
             try
             {
                 // A missing folder is created, and there is nothing to delete.
-                if (!Directory.Exists(KlasorAdresi)) { Directory.CreateDirectory(KlasorAdresi); return; }
+                if (!Directory.Exists(KlasorAdresi)) { Directory.CreateDirectory(KlasorAdresi); w.Close(); w.Dispose(); return; }
                 DirectoryInfo di = new DirectoryInfo(KlasorAdresi);
                 FileInfo[] rgFiles = di.GetFiles();
                 string[] rfFileNames = new string[rgFiles.Length];
@@ -416,9 +419,9 @@ namespace RenleBex
             {
                 return;
             }
+            WAIT w = new WAIT();
             try
             {
-                WAIT w = new WAIT();
                 w.setLabel(msg1);
                 w.Show(); w.Update();
                 DirectoryInfo di = new DirectoryInfo(KlasorAdresi);
@@ -432,6 +435,8 @@ namespace RenleBex
             }
             catch (Exception e)
             {
+                w.Close();
+                w.Dispose();
                 MessageBox.Show(this, "Klasörden yükleme hatası: " + e.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

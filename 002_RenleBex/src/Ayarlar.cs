@@ -67,6 +67,7 @@ namespace RenleBex
         }
         public static bool writeSettingXML()
         {
+            bool ok = true;
             try
             {
                 TaramaSablonlariTable.WriteXml(AppFolder + "\\TaramaSablonlari.xml");
@@ -74,9 +75,10 @@ namespace RenleBex
             catch (Exception ex)
             {
                 MessageBox.Show("Hata: [TaramaSablonlari.xml] Dosya yazılamadı >> " + ex.Message);
+                ok = false;
             }
             Settings.Default.Save();
-            return true;
+            return ok;
         }
         public static string Str2SHA256(string sValue)
         {

@@ -98,12 +98,12 @@ namespace RenleBex
             using (var g = Graphics.FromImage(thumb))
             {
                 g.Clear(Color.Silver);
-                // Integer division gives a whole shrink factor. For example, a 2480 by 3508 page
-                // gives max(45, 46) = 46 and is drawn 53 by 76 at (1, 0).
-                var ratio = Math.Max(image.Width / width, image.Height / height);
-                int x1 = (thumb.Width - (image.Width / ratio)) / 2;
-                int y1 = (thumb.Height - (image.Height / ratio)) / 2;
-                g.DrawImage(image, x1, y1, image.Width / ratio, image.Height / ratio);
+                // The larger shrink factor fits the whole page. For example, a 2480 by 3508 page
+                // gives max(45.1, 46.8) = 46.8 and is drawn 53 by 75 at (1, 0).
+                var ratio = Math.Max((double)image.Width / width, (double)image.Height / height);
+                int x1 = (thumb.Width - (int)(image.Width / ratio)) / 2;
+                int y1 = (thumb.Height - (int)(image.Height / ratio)) / 2;
+                g.DrawImage(image, x1, y1, (int)(image.Width / ratio), (int)(image.Height / ratio));
                 
             }
             if (memoryFileName == "")
@@ -121,7 +121,7 @@ namespace RenleBex
             this.isCurrentPage = isCurrentPage;
             this.isChecked = isChecked;
             this.SaveOrginal = SaveOrginal;
-            this.DoOCR = true;
+            this.DoOCR = DoOCR;
             this.DosyaAciklama = "";
             this.orginalValue = "";
             this.wantPDF = false;
@@ -130,9 +130,9 @@ namespace RenleBex
 
         public void ClearHoleInImage(int wStartPosition,int wEndPosition, int hStartPosition, int hEndPosition, System.Drawing.Color color)
         {
-            Graphics g = Graphics.FromImage(this.image);
-            Pen p = new Pen(color);
-            g.DrawRectangle(p, new Rectangle(wStartPosition, hStartPosition, wStartPosition + wEndPosition, hStartPosition + hEndPosition));
+            using (Graphics g = Graphics.FromImage(this.image))
+            using (SolidBrush b = new SolidBrush(color))
+                g.FillRectangle(b, new Rectangle(wStartPosition, hStartPosition, wEndPosition - wStartPosition, hEndPosition - hStartPosition));
         }
     }
 }

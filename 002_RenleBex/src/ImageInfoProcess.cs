@@ -33,7 +33,8 @@ namespace RenleBex
                         int left = (int)(bitmap.Width * p.width * 0.01);
                         int top = (int)(bitmap.Height * (p.top * 0.01));
                         int height = (int)(bitmap.Height * p.height * 0.01);
-                        g2.FillRectangle(new SolidBrush(Color.FromArgb((int)p.R, (int)p.G, (int)p.B)), new Rectangle(width, top, left, height));
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb((int)p.R, (int)p.G, (int)p.B)))
+                            g2.FillRectangle(brush, new Rectangle(width, top, left, height));
                     }
 
                 }
@@ -47,6 +48,7 @@ namespace RenleBex
             }
             catch
             {
+                resized.Dispose();
             }
         }
 

@@ -123,17 +123,17 @@ namespace RenleBex
             {
                 g.Clear(itemBackColor);
 
-                // Integer division keeps the divisor whole and never enlarges an image: 0 is
-                // raised to 1. Example: a 2480x3508 page on a 100x140 item gives max(24, 25) = 25,
-                // so it is drawn 99x140 at x1 = (100 - 99) / 2 = 0.
-                int ratio = Math.Max(image.Width / ItemWidht, image.Height / ItemHeight);
+                // The larger shrink factor fits the whole image, which is never enlarged: below 1
+                // it is raised to 1. Example: a 55x75 thumbnail on a 49x67 item gives
+                // max(1.12, 1.12) = 1.12, so it is drawn 49x66 at x1 = (49 - 49) / 2 = 0.
+                double ratio = Math.Max((double)image.Width / ItemWidht, (double)image.Height / ItemHeight);
                 if (ratio < 1) ratio = 1;
 
 
-                int x1 = (smallImage.Width - image.Width / ratio) / 2;
-                int y1 = (smallImage.Height - image.Height / ratio) / 2;
+                int x1 = (smallImage.Width - (int)(image.Width / ratio)) / 2;
+                int y1 = (smallImage.Height - (int)(image.Height / ratio)) / 2;
 
-                g.DrawImage(image, x1, y1, image.Width / ratio, image.Height / ratio);
+                g.DrawImage(image, x1, y1, (int)(image.Width / ratio), (int)(image.Height / ratio));
             }
 
             return smallImage;
@@ -151,6 +151,7 @@ namespace RenleBex
                 System.Drawing.Drawing2D.Matrix translateMatrix = new System.Drawing.Drawing2D.Matrix();
                 translateMatrix.Translate(this.AutoScrollPosition.X, this.AutoScrollPosition.Y);
                 e.Graphics.Transform = translateMatrix;
+                translateMatrix.Dispose();
 
                 Size itemSize = new Size(ItemWidht + 20, ItemHeight + 20);
 
@@ -196,6 +197,7 @@ namespace RenleBex
                         System.Drawing.Brush brush = new SolidBrush(System.Drawing.Color.FromArgb(50, 0, 0, 255));
 
                         e.Graphics.FillRectangle(brush, NowLeft + 30, NowTop, ItemWidht, ItemHeight);
+                        brush.Dispose();
                     }
 
 
@@ -332,6 +334,7 @@ namespace RenleBex
         protected override void OnMouseUp(MouseEventArgs e)
         {
             bool bClicked = false;
+            LeftPressed = false;
 
             for (int i = 0; i < ImageInfoList.Count; i++)
             {
@@ -411,6 +414,7 @@ namespace RenleBex
         {
             // Row wrapping depends on Width, so the whole layout has to be repainted.
             this.Invalidate();
+            base.OnSizeChanged(e);
         }
 
         /// <summary>
@@ -592,7 +596,8 @@ namespace RenleBex
                         // The line is drawn straight onto the control, outside OnPaint, so any
                         // repaint of that area erases it. lastDrawing is kept 2 px larger than the
                         // line so that Invalidate removes it fully.
-                        this.CreateGraphics().DrawLine(pen, X1, Y1, X2, Y2);
+                        using (Graphics g = this.CreateGraphics())
+                            g.DrawLine(pen, X1, Y1, X2, Y2);
                         nowItem = ItemIdx;
                     }
 
@@ -615,7 +620,8 @@ namespace RenleBex
             // OnDragDrop only acts when the effect is Move, so every drag is accepted as Move
             // here.
             drgevent.Effect = DragDropEffects.Move;
-
+            // A new drag draws its line on the first cell it reaches, even the last one's target.
+            nowItem = -1;
             
             base.OnDragEnter(drgevent);
             

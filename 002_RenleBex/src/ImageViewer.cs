@@ -198,6 +198,7 @@ namespace RenleBex
                 // mouse press, live paints keep InterpolationMode.
                 g.InterpolationMode = (isAutoQuality && isReal && !lockScreen) ? InterpolationMode.NearestNeighbor : InterpolationMode;
                 g.Transform = m;
+                m.Dispose();
                 g.DrawImage(Image, new Rectangle(sDrawX, sDrawY, showSize.Width, showSize.Height), 0, 0, Image.Width, Image.Height, GraphicsUnit.Pixel);
                 if (IsRect)
                 {
@@ -213,7 +214,8 @@ namespace RenleBex
                     // The stamp position adds the scroll values to cancel the translation, so the
                     // stamp stays at a fixed place in the visible area. Its font size follows the
                     // control width.
-                    g.DrawString("GÖNDERİLDİ", new Font("Arial",this.Width/10), Brushes.Red, new Point(this.HorizontalScroll.Value + this.Width / 20, this.VerticalScroll.Value + this.Height / 2 - this.Width / 10));
+                    using (Font font = new Font("Arial", this.Width / 10))
+                        g.DrawString("GÖNDERİLDİ", font, Brushes.Red, new Point(this.HorizontalScroll.Value + this.Width / 20, this.VerticalScroll.Value + this.Height / 2 - this.Width / 10));
                 }
                 if (isAutoQuality && isReal)
                 {
@@ -273,7 +275,8 @@ namespace RenleBex
                 // Disabling first makes each tick a one-shot. reDraw is called with isReal false,
                 // so it never restarts the timer and cannot loop.
                 timer.Enabled = false;
-                reDraw(this.CreateGraphics(), false);
+                using (Graphics g = this.CreateGraphics())
+                    reDraw(g, false);
             };
         }
         protected override void OnSizeChanged(EventArgs e)
@@ -347,9 +350,9 @@ namespace RenleBex
                     int Y = (int)((e.Y + this.VerticalScroll.Value - sDrawY) / Zoom);
                     if (IsRect && X > rectangle.Left + 8 && X + 8 < rectangle.Left + rectangle.Width && Y > rectangle.Top + 8 && Y + 8 < rectangle.Top + rectangle.Height)
                         this.Cursor = Cursors.NoMove2D;
-                    else if (IsRect && X - 8 <= rectangle.Left && X + 8 >= rectangle.Left && Y > 8 - rectangle.Top && Y - 8 < rectangle.Top)
+                    else if (IsRect && X - 8 <= rectangle.Left && X + 8 >= rectangle.Left && Y > rectangle.Top - 8 && Y - 8 < rectangle.Top)
                         this.Cursor = Cursors.SizeNWSE;
-                    else if (IsRect && X - 8 <= rectangle.Left + rectangle.Width && X + 8 >= rectangle.Left + rectangle.Width && Y > 8 - rectangle.Top && Y - 8 < rectangle.Top)
+                    else if (IsRect && X - 8 <= rectangle.Left + rectangle.Width && X + 8 >= rectangle.Left + rectangle.Width && Y > rectangle.Top - 8 && Y - 8 < rectangle.Top)
                         this.Cursor = Cursors.SizeNESW;
                     else if (IsRect && rectangle.Left - 8 <= X && X <= rectangle.Left + 8 && Y + 8 >= rectangle.Top + rectangle.Height && Y - 8 <= rectangle.Top + rectangle.Height)
                         this.Cursor = Cursors.SizeNESW;
@@ -467,9 +470,9 @@ namespace RenleBex
                                 AreaChangeMode = 1;
                             }
                         }
-                        else if (PressedTimeX - 8 <= rectangle.Left && PressedTimeX + 8 >= rectangle.Left && PressedTimeY > 8 - rectangle.Top && PressedTimeY - 8 < rectangle.Top)
+                        else if (PressedTimeX - 8 <= rectangle.Left && PressedTimeX + 8 >= rectangle.Left && PressedTimeY > rectangle.Top - 8 && PressedTimeY - 8 < rectangle.Top)
                             AreaChangeMode = 2;
-                        else if (PressedTimeX - 8 <= rectangle.Left + rectangle.Width && PressedTimeX + 8 >= rectangle.Left + rectangle.Width && PressedTimeY > 8 - rectangle.Top && PressedTimeY - 8 < rectangle.Top)
+                        else if (PressedTimeX - 8 <= rectangle.Left + rectangle.Width && PressedTimeX + 8 >= rectangle.Left + rectangle.Width && PressedTimeY > rectangle.Top - 8 && PressedTimeY - 8 < rectangle.Top)
                             AreaChangeMode = 3;
                         else if (rectangle.Left - 8 <= PressedTimeX && PressedTimeX <= rectangle.Left + 8 && PressedTimeY + 8 >= rectangle.Top + rectangle.Height && PressedTimeY - 8 <= rectangle.Top + rectangle.Height)
                             AreaChangeMode = 4;
