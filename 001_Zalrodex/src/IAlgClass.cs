@@ -286,7 +286,8 @@ namespace Zalrodex
 
             output.UnlockBits(outdata);
             b.UnlockBits(indata);
-            if (n != null) n.Dispose();
+            if (n != null)
+                n.Dispose();
             return output;
         }
     }//class IAlgClass
