@@ -238,10 +238,9 @@ namespace Zalrodex
             Marshal.Copy(DeskewedBMPData, byteDeskewedBMPData, 0, iDeskewedBMPDatalen);
             Marshal.FreeHGlobal(BMPData);
             
-            Bitmap im = null; ;
             // The stream stays open until im is disposed: an image from Image.FromStream reads it.
             MemoryStream ms = new MemoryStream(byteDeskewedBMPData);
-            im = System.Drawing.Image.FromStream(ms) as Bitmap;
+            Bitmap im = System.Drawing.Image.FromStream(ms) as Bitmap;
 
             Bitmap tmpBmp = null;
             if (im.PixelFormat == System.Drawing.Imaging.PixelFormat.Format1bppIndexed)

@@ -84,7 +84,7 @@ namespace Zalrodex
             Marshal.Copy(data, 0, data_ptr, data.Length);
             ZBar.zbar_image_set_format(image, 808466521); // in decimal -> Y800
             ZBar.zbar_image_set_size(image, bmp.Width, bmp.Height);
-            ZBar.zbar_image_set_data(image, data_ptr, (ulong)data.Length, (IntPtr)0);
+            ZBar.zbar_image_set_data(image, data_ptr, (ulong)data.Length, IntPtr.Zero);
             if (ZBar.zbar_scan_image(scanner, image) > 0)
             {
                 for (IntPtr symbol = ZBar.zbar_image_first_symbol(image); symbol != IntPtr.Zero;
