@@ -16,7 +16,7 @@ namespace RenleBex
             if (Ayarlar.dt == null || (Ayarlar.dt != null && Ayarlar.dt.Count == 0))
                 return;
 
-            Bitmap resized = new Bitmap((int)bitmap.Width, (int)bitmap.Height );
+            Bitmap resized = new Bitmap(bitmap.Width, bitmap.Height);
             try
             {
 
@@ -29,12 +29,12 @@ namespace RenleBex
                     {
                         // Row values are percentages of the page size. For example, 10 on a
                         // 2480-pixel-wide page gives 248.
-                        int width = (int)(bitmap.Width * (p.left * 0.01));
-                        int left = (int)(bitmap.Width * p.width * 0.01);
+                        int left = (int)(bitmap.Width * (p.left * 0.01));
+                        int width = (int)(bitmap.Width * p.width * 0.01);
                         int top = (int)(bitmap.Height * (p.top * 0.01));
                         int height = (int)(bitmap.Height * p.height * 0.01);
-                        using (SolidBrush brush = new SolidBrush(Color.FromArgb((int)p.R, (int)p.G, (int)p.B)))
-                            g2.FillRectangle(brush, new Rectangle(width, top, left, height));
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(p.R, p.G, p.B)))
+                            g2.FillRectangle(brush, new Rectangle(left, top, width, height));
                     }
 
                 }
