@@ -171,7 +171,7 @@ namespace RenleBex
                         NowTop += ItemTop + ItemHeight;
                     }
 
-                    Rectangle linePoint = new Rectangle(NowLeft, NowTop, itemSize.Width + ItemLeft, itemSize.Height);
+                    Rectangle cellRect = new Rectangle(NowLeft, NowTop, itemSize.Width + ItemLeft, itemSize.Height);
 
                     CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(NowLeft+ItemLeft,NowTop + itemSize.Width / 2 - 3),ImageInfoList[i].isChecked ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal);
                     Rectangle checkRect = new Rectangle(NowLeft + ItemLeft, NowTop + itemSize.Width / 2 - 3, 10, 10);
@@ -206,13 +206,13 @@ namespace RenleBex
                     // ImageInfoList.Count.
                     if (RectangleList.ContainsKey(i))
                     {
-                        RectangleList[i].AllRect = linePoint;
+                        RectangleList[i].AllRect = cellRect;
                         RectangleList[i].CheckboxRect = checkRect;
                         RectangleList[i].ImageRect = ImageRect;
                     }
                     else
                     {
-                        RectangleList.Add(i, new Rects( linePoint, ImageRect, checkRect));
+                        RectangleList.Add(i, new Rects( cellRect, ImageRect, checkRect));
                     }
 
                     NowLeft += ItemLeft + itemSize.Width;

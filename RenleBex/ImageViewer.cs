@@ -338,7 +338,7 @@ namespace RenleBex
                         int Y = (int)((e.Y + this.VerticalScroll.Value - sDrawY) / Zoom);
                         // Min and Abs keep the width and height positive when the drag goes up or
                         // left of the press point.
-                        rectangle = new Rectangle(Math.Min(PressedTimeX, X), Math.Min(PressedTimeY, Y), Math.Abs(PressedTimeX - X), Math.Abs(PressedTimeY - Y));
+                        rectangle = new Rectangle(Math.Min(PressedX, X), Math.Min(PressedY, Y), Math.Abs(PressedX - X), Math.Abs(PressedY - Y));
                         Rectangle r = new Rectangle((int)(oldRectangle.Left * Zoom) + sDrawX - HorizontalScroll.Value - 5, (int)(oldRectangle.Top * Zoom) + sDrawY - VerticalScroll.Value - 5, (int)(oldRectangle.Width * Zoom) + 10, (int)(oldRectangle.Height * Zoom) + 10);
                         Rectangle r1 = new Rectangle((int)(rectangle.Left * Zoom) + sDrawX - HorizontalScroll.Value, (int)(rectangle.Top * Zoom) + sDrawY - VerticalScroll.Value, (int)(rectangle.Width * Zoom), (int)(rectangle.Height * Zoom));
                         this.Invalidate(Rectangle.Union(r, r1));
@@ -376,7 +376,7 @@ namespace RenleBex
                 lockScreen = false;
                 // Keeps the pressed image point under the cursor by scrolling to its scaled
                 // position minus the mouse position.
-                AutoScrollPosition = new Point((int)(PressedTimeX * Zoom) - e.X, (int)(PressedTimeY * Zoom) - e.Y);
+                AutoScrollPosition = new Point((int)(PressedX * Zoom) - e.X, (int)(PressedY * Zoom) - e.Y);
             }
         }
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -413,8 +413,8 @@ namespace RenleBex
             // raises zoomChange.
             Zoom = mZoom;
         }
-        private int PressedTimeX { get; set; }
-        private int PressedTimeY { get; set; }
+        private int PressedX { get; set; }
+        private int PressedY { get; set; }
         private int MesafeX { get; set; }
         private int MesafeY { get; set; }
         private int PressBreakTimeX { get; set; }
@@ -434,8 +434,8 @@ namespace RenleBex
                 // area-selection mode.
                 if (e.Clicks == 2 && e.Button == MouseButtons.Left && MouseMode == ViewerMouseMode.MouseModeAreaSelection)
                     selectedAreaDoubleClicked(this, null);
-                PressedTimeX = (int)((e.X + this.HorizontalScroll.Value - sDrawX) / Zoom);
-                PressedTimeY = (int)((e.Y + this.VerticalScroll.Value - sDrawY) / Zoom);
+                PressedX = (int)((e.X + this.HorizontalScroll.Value - sDrawX) / Zoom);
+                PressedY = (int)((e.Y + this.VerticalScroll.Value - sDrawY) / Zoom);
                 if (IsRect && e.Button == MouseButtons.Left)
                 {
                     // Hit testing uses an 8 image-pixel tolerance. The order matters: the interior
@@ -443,9 +443,9 @@ namespace RenleBex
                     // a corner wins over the edges it touches. Codes: 1 move, 2 top-left, 3
                     // top-right, 4 bottom-left, 5 bottom-right, 6 left, 7 right, 8 top, 9 bottom.
                     // The cursor tests in OnMouseMove follow the same order and must stay in step.
-                    if (PressedTimeX + 8 >= rectangle.Left && PressedTimeX <= rectangle.Left + rectangle.Width + 8 && PressedTimeY + 8 >= rectangle.Top && PressedTimeY <= rectangle.Top + rectangle.Height + 8)
+                    if (PressedX + 8 >= rectangle.Left && PressedX <= rectangle.Left + rectangle.Width + 8 && PressedY + 8 >= rectangle.Top && PressedY <= rectangle.Top + rectangle.Height + 8)
                     {
-                        if (PressedTimeX > rectangle.Left + 8 && PressedTimeX + 8 < rectangle.Left + rectangle.Width && PressedTimeY > rectangle.Top + 8 && PressedTimeY + 8 < rectangle.Top + rectangle.Height)
+                        if (PressedX > rectangle.Left + 8 && PressedX + 8 < rectangle.Left + rectangle.Width && PressedY > rectangle.Top + 8 && PressedY + 8 < rectangle.Top + rectangle.Height)
                         {
                             DateTime currentClickTime = DateTime.Now;
                             // Ticks are 100 ns units, so 3500000 is 0.35 s. A second press inside
@@ -470,41 +470,41 @@ namespace RenleBex
                                 AreaChangeMode = 1;
                             }
                         }
-                        else if (PressedTimeX - 8 <= rectangle.Left && PressedTimeX + 8 >= rectangle.Left && PressedTimeY > rectangle.Top - 8 && PressedTimeY - 8 < rectangle.Top)
+                        else if (PressedX - 8 <= rectangle.Left && PressedX + 8 >= rectangle.Left && PressedY > rectangle.Top - 8 && PressedY - 8 < rectangle.Top)
                             AreaChangeMode = 2;
-                        else if (PressedTimeX - 8 <= rectangle.Left + rectangle.Width && PressedTimeX + 8 >= rectangle.Left + rectangle.Width && PressedTimeY > rectangle.Top - 8 && PressedTimeY - 8 < rectangle.Top)
+                        else if (PressedX - 8 <= rectangle.Left + rectangle.Width && PressedX + 8 >= rectangle.Left + rectangle.Width && PressedY > rectangle.Top - 8 && PressedY - 8 < rectangle.Top)
                             AreaChangeMode = 3;
-                        else if (rectangle.Left - 8 <= PressedTimeX && PressedTimeX <= rectangle.Left + 8 && PressedTimeY + 8 >= rectangle.Top + rectangle.Height && PressedTimeY - 8 <= rectangle.Top + rectangle.Height)
+                        else if (rectangle.Left - 8 <= PressedX && PressedX <= rectangle.Left + 8 && PressedY + 8 >= rectangle.Top + rectangle.Height && PressedY - 8 <= rectangle.Top + rectangle.Height)
                             AreaChangeMode = 4;
-                        else if (rectangle.Left + rectangle.Width - 8 <= PressedTimeX && PressedTimeX <= rectangle.Left + rectangle.Width + 8 && PressedTimeY + 8 >= rectangle.Top + rectangle.Height && PressedTimeY - 8 <= rectangle.Top + rectangle.Height)
+                        else if (rectangle.Left + rectangle.Width - 8 <= PressedX && PressedX <= rectangle.Left + rectangle.Width + 8 && PressedY + 8 >= rectangle.Top + rectangle.Height && PressedY - 8 <= rectangle.Top + rectangle.Height)
                             AreaChangeMode = 5;
-                        else if (PressedTimeX - 8 <= rectangle.Left && PressedTimeX + 8 >= rectangle.Left && PressedTimeY > 8 + rectangle.Top && PressedTimeY + 8 < rectangle.Top + rectangle.Height)
+                        else if (PressedX - 8 <= rectangle.Left && PressedX + 8 >= rectangle.Left && PressedY > 8 + rectangle.Top && PressedY + 8 < rectangle.Top + rectangle.Height)
                             AreaChangeMode = 6;
-                        else if (IsRect && PressedTimeX - 8 <= rectangle.Left + rectangle.Width && PressedTimeX + 8 >= rectangle.Left + rectangle.Width && PressedTimeY > 8 + rectangle.Top && PressedTimeY + 8 < rectangle.Top + rectangle.Height)
+                        else if (IsRect && PressedX - 8 <= rectangle.Left + rectangle.Width && PressedX + 8 >= rectangle.Left + rectangle.Width && PressedY > 8 + rectangle.Top && PressedY + 8 < rectangle.Top + rectangle.Height)
                             AreaChangeMode = 7;
-                        else if (rectangle.Left + 8 <= PressedTimeX && PressedTimeX + 8 <= rectangle.Left + rectangle.Width && PressedTimeY + 8 >= rectangle.Top && PressedTimeY - 8 <= rectangle.Top)
+                        else if (rectangle.Left + 8 <= PressedX && PressedX + 8 <= rectangle.Left + rectangle.Width && PressedY + 8 >= rectangle.Top && PressedY - 8 <= rectangle.Top)
                             AreaChangeMode = 8;
-                        else if (rectangle.Left + 8 <= PressedTimeX && PressedTimeX + 8 <= rectangle.Left + rectangle.Width && PressedTimeY + 8 >= rectangle.Top + rectangle.Height && PressedTimeY - 8 <= rectangle.Top + rectangle.Height)
+                        else if (rectangle.Left + 8 <= PressedX && PressedX + 8 <= rectangle.Left + rectangle.Width && PressedY + 8 >= rectangle.Top + rectangle.Height && PressedY - 8 <= rectangle.Top + rectangle.Height)
                             AreaChangeMode = 9;
                         else
                             AreaChangeMode = 0;
                         // The offset of the press from the rectangle's top-left corner, used by
                         // move mode to keep the grab point under the cursor. For example, a press
                         // at 150,120 on a rectangle at 100,100 stores 50,20.
-                        MesafeX = PressedTimeX - rectangle.Left;
-                        MesafeY = PressedTimeY - rectangle.Top;
+                        MesafeX = PressedX - rectangle.Left;
+                        MesafeY = PressedY - rectangle.Top;
                         return;
                     }
                 }
                 if (e.Button == MouseButtons.Left)
                     if (MouseMode == ViewerMouseMode.MouseModeAreaSelection || MouseMode == ViewerMouseMode.MouseModeAreaZooming)
                     {
-                        rectangle = new Rectangle(PressedTimeX, PressedTimeY, 1, 1);
+                        rectangle = new Rectangle(PressedX, PressedY, 1, 1);
                         this.Invalidate();
                         IsRect = true;
                     }
                 if (e.Button == MouseButtons.Middle)
-                    if (PressedTimeX > rectangle.Left && PressedTimeX < rectangle.Left + rectangle.Width && PressedTimeY > rectangle.Top && PressedTimeY < rectangle.Top + rectangle.Height)
+                    if (PressedX > rectangle.Left && PressedX < rectangle.Left + rectangle.Width && PressedY > rectangle.Top && PressedY < rectangle.Top + rectangle.Height)
                         this.DoDragDrop("dragDropPwd", DragDropEffects.Copy);
             }
         }
@@ -548,7 +548,7 @@ namespace RenleBex
                 return;
             }
             if (e.Button == MouseButtons.Right)
-                if (PressedTimeX > rectangle.Left && PressedTimeX < rectangle.Left + rectangle.Width && PressedTimeY > rectangle.Top && PressedTimeY < rectangle.Top + rectangle.Height)
+                if (PressedX > rectangle.Left && PressedX < rectangle.Left + rectangle.Width && PressedY > rectangle.Top && PressedY < rectangle.Top + rectangle.Height)
                 {
                     // selectContextMenu is shown without a null check, so it must be assigned
                     // before a right-click inside the selection.
