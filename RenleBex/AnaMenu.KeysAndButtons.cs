@@ -26,8 +26,7 @@ namespace RenleBex
 				// box, still with a leading space.
 				if (this.uzerineEkleToolStripMenuItem.Checked)
 				{
-					TextBox textBox = this.textBoxDosyaAciklama;
-					textBox.Text = textBox.Text + " " + text;
+					this.textBoxDosyaAciklama.Text = this.textBoxDosyaAciklama.Text + " " + text;
 				}
 				else
 				{
@@ -96,26 +95,22 @@ namespace RenleBex
 			{
 				// Scrolls 100 units and clamps to [0, Maximum], because assigning out of range to
 				// ScrollProperties.Value throws.
-				ImageViewer viewer = this.myPictureBox1;
-				viewer.VerticalScroll.Value = ((viewer.VerticalScroll.Value + 100 > viewer.VerticalScroll.Maximum) ? viewer.VerticalScroll.Maximum : (viewer.VerticalScroll.Value + 100));
+				this.myPictureBox1.VerticalScroll.Value = ((this.myPictureBox1.VerticalScroll.Value + 100 > this.myPictureBox1.VerticalScroll.Maximum) ? this.myPictureBox1.VerticalScroll.Maximum : (this.myPictureBox1.VerticalScroll.Value + 100));
 				return;
 			}
 			if (e.Modifiers == Keys.Control && e.KeyCode == Keys.Up)
 			{
-				ImageViewer viewer = this.myPictureBox1;
-				viewer.VerticalScroll.Value = ((viewer.VerticalScroll.Value - 100 < 0) ? 0 : (viewer.VerticalScroll.Value - 100));
+				this.myPictureBox1.VerticalScroll.Value = ((this.myPictureBox1.VerticalScroll.Value - 100 < 0) ? 0 : (this.myPictureBox1.VerticalScroll.Value - 100));
 				return;
 			}
 			if (e.Modifiers == Keys.Control && e.KeyCode == Keys.Right)
 			{
-				ImageViewer viewer = this.myPictureBox1;
-				viewer.HorizontalScroll.Value = ((viewer.HorizontalScroll.Value + 100 > viewer.HorizontalScroll.Maximum) ? viewer.HorizontalScroll.Maximum : (viewer.HorizontalScroll.Value + 100));
+				this.myPictureBox1.HorizontalScroll.Value = ((this.myPictureBox1.HorizontalScroll.Value + 100 > this.myPictureBox1.HorizontalScroll.Maximum) ? this.myPictureBox1.HorizontalScroll.Maximum : (this.myPictureBox1.HorizontalScroll.Value + 100));
 				return;
 			}
 			if (e.Modifiers == Keys.Control && e.KeyCode == Keys.Left)
 			{
-				ImageViewer viewer = this.myPictureBox1;
-				viewer.HorizontalScroll.Value = ((viewer.HorizontalScroll.Value - 100 < 0) ? 0 : (viewer.HorizontalScroll.Value - 100));
+				this.myPictureBox1.HorizontalScroll.Value = ((this.myPictureBox1.HorizontalScroll.Value - 100 < 0) ? 0 : (this.myPictureBox1.HorizontalScroll.Value - 100));
 				return;
 			}
 			if (e.Modifiers == Keys.Control && e.KeyCode == Keys.T)
@@ -226,9 +221,9 @@ namespace RenleBex
 		{
 			// Each scanner choice has two menu items that must stay in sync. The choice is written
 			// to the persisted settings.
-			this.TwainMenuWithGUI.Checked = (this.TwainMenuWithGUI2.Checked = true);
-			this.TwainMenu.Checked = (this.TwainMenu1.Checked = false);
-			this.WiaMenu.Checked = (this.WiaMenu1.Checked = false);
+			this.TwainMenuWithGUI.Checked = this.TwainMenuWithGUI2.Checked = true;
+			this.TwainMenu.Checked = this.TwainMenu1.Checked = false;
+			this.WiaMenu.Checked = this.WiaMenu1.Checked = false;
 			Settings.Default.IsTwain = true;
 			Settings.Default.TaramaShowTwainUI = true;
 		}
@@ -275,9 +270,9 @@ namespace RenleBex
                 Bitmap bitmap;
                 using (Image image = this.myPictureBox1.Image.Clone() as Image)
                     bitmap = new Bitmap(image);
-                Bitmap bitmap2 = bitmap.Clone(rectCoordinatesOnDocument, pixelFormat);
-                GCHandle value = GCHandle.Alloc(bitmap2, GCHandleType.Normal);
-                GCHandle value2 = GCHandle.Alloc(bitmap, GCHandleType.Normal);
+                Bitmap cropped = bitmap.Clone(rectCoordinatesOnDocument, pixelFormat);
+                GCHandle croppedHandle = GCHandle.Alloc(cropped, GCHandleType.Normal);
+                GCHandle bitmapHandle = GCHandle.Alloc(bitmap, GCHandleType.Normal);
                 try
                 {
                     ImageCodecInfo encoder = ImageCodecInfo.GetImageEncoders().First((ImageCodecInfo c) => c.FormatID == ImageFormat.Jpeg.Guid);
@@ -285,28 +280,21 @@ namespace RenleBex
                     encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 95L);
                     // Saved as JPEG at quality 95 under the page's existing file name, so the page
                     // keeps its name but now holds the cropped pixels.
-                    bitmap2.Save(Ayarlar.MemoryImageFolder + this.ImageInfoList[currentIndex].FizikselAd, encoder, encoderParameters);
+                    cropped.Save(Ayarlar.MemoryImageFolder + this.ImageInfoList[currentIndex].FizikselAd, encoder, encoderParameters);
                 }
                 catch (Exception ex)
                 {
-                    globalClass.WriteExc(string.Concat(new string[]
-                    {
-                        "ERR: seciliAlanDisiSil >> ",
-                        Ayarlar.MemoryImageFolder,
-                        this.ImageInfoList[currentIndex].FizikselAd,
-                        " >> ",
-                        ex.Message
-                    }));
+                    globalClass.WriteExc("ERR: seciliAlanDisiSil >> " + Ayarlar.MemoryImageFolder + this.ImageInfoList[currentIndex].FizikselAd + " >> " + ex.Message);
                     MessageBox.Show(this, "HATA OLUŞTU. Resim seçim dışı silme işlemi sonrası kayıt işlemi başarısız !", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 // Cleanup runs even after a failed save, so the page is still reloaded from
                 // whatever is on disk.
-                bitmap2.Dispose();
-                bitmap2 = null;
-                value.Free();
+                cropped.Dispose();
+                cropped = null;
+                croppedHandle.Free();
                 bitmap.Dispose();
                 bitmap = null;
-                value2.Free();
+                bitmapHandle.Free();
                 GC.Collect();
                 // Reloads from disk after the save so the viewer and the thumbnail show the
                 // cropped file.
@@ -319,14 +307,7 @@ namespace RenleBex
             }
             catch (Exception ex2)
             {
-                globalClass.WriteExc(string.Concat(new string[]
-                {
-                    "ERR: seciliAlanDisiSil (2) >> ",
-                    Ayarlar.MemoryImageFolder,
-                    this.ImageInfoList[currentIndex].FizikselAd,
-                    " >> ",
-                    ex2.Message
-                }));
+                globalClass.WriteExc("ERR: seciliAlanDisiSil (2) >> " + Ayarlar.MemoryImageFolder + this.ImageInfoList[currentIndex].FizikselAd + " >> " + ex2.Message);
                 MessageBox.Show(this, "HATA OLUŞTU (2). Resim seçim dışı silme işlemi sonrası kayıt işlemi başarısız !", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -344,13 +325,13 @@ namespace RenleBex
 		/// </summary>
 		private void xMLAyarDosyalarınıYendenYükleToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			WAIT wAIT = new WAIT();
-			wAIT.setLabel("Ayarlar yükleniyor.\r\nLütfen bekleyiniz...");
-			wAIT.Show();
-			wAIT.Update();
+			WAIT w = new WAIT();
+			w.setLabel("Ayarlar yükleniyor.\r\nLütfen bekleyiniz...");
+			w.Show();
+			w.Update();
 			Ayarlar.readSettingXML();
-			wAIT.Close();
-			wAIT.Dispose();
+			w.Close();
+			w.Dispose();
 		}
 		/// <summary>
 		/// Normalises a typed date to "dd.MM.yyyy". A comma separator is tried before a dot, and a
@@ -364,82 +345,76 @@ namespace RenleBex
 			// here.
 			if (_tarih.IndexOf(',') > 0 || _tarih.IndexOf('.') > 0)
 			{
-				string[] array = null;
+				string[] parcalar = null;
 				if (_tarih.IndexOf(',') > 0)
 				{
-					array = _tarih.Split(new char[]
-					{
-						','
-					});
+					parcalar = _tarih.Split(',');
 				}
 				else
 				{
-					array = _tarih.Split(new char[]
-					{
-						'.'
-					});
+					parcalar = _tarih.Split('.');
 				}
 				// Example: "5,3,07" gives "05.03.2007"; "12.11.85" gives "12.11.1985"; "1.2.2003"
 				// gives "01.02.2003".
-				if (array != null && array.Length == 3)
+				if (parcalar != null && parcalar.Length == 3)
 				{
-					int num = Convert.ToInt32(array[2]);
-					int num2 = 0;
+					int yil = Convert.ToInt32(parcalar[2]);
+					int tamYil = 0;
 					// Two-digit year pivot: 0 to 14 map to 2000 to 2014, and 15 to 98 map to 1915
 					// to 1998. Values of 99 and above are used unchanged.
-					if (num < 99)
+					if (yil < 99)
 					{
-						if (num == 0)
+						if (yil == 0)
 						{
-							num2 = 2000;
+							tamYil = 2000;
 						}
 						else
 						{
-							if (num < 15)
+							if (yil < 15)
 							{
-								num2 = 2000 + num;
+								tamYil = 2000 + yil;
 							}
 							else
 							{
-								num2 = 1900 + num;
+								tamYil = 1900 + yil;
 							}
 						}
 					}
 					else
 					{
-						num2 = num;
+						tamYil = yil;
 					}
-					if (array[0].Length == 1)
+					if (parcalar[0].Length == 1)
 					{
-						array[0] = "0" + array[0];
+						parcalar[0] = "0" + parcalar[0];
 					}
-					if (array[1].Length == 1)
+					if (parcalar[1].Length == 1)
 					{
-						array[1] = "0" + array[1];
+						parcalar[1] = "0" + parcalar[1];
 					}
-					result = array[0] + "." + array[1] + "." + num2.ToString();
+					result = parcalar[0] + "." + parcalar[1] + "." + tamYil.ToString();
 				}
 			}
 			else if (_tarih.Length == 4)
 			{
-				int num3 = Convert.ToInt32(_tarih.Substring(2));
-				int num4 = 0;
-				if (num3 == 0)
+				int yil = Convert.ToInt32(_tarih.Substring(2));
+				int tamYil = 0;
+				if (yil == 0)
 				{
-					num4 = 2000;
+					tamYil = 2000;
 				}
 				else
 				{
-					if (num3 < 15)
+					if (yil < 15)
 					{
-						num4 = 2000 + num3;
+						tamYil = 2000 + yil;
 					}
 					else
 					{
-						num4 = 1900 + num3;
+						tamYil = 1900 + yil;
 					}
 				}
-				result = "0" + _tarih[0].ToString() + ".0" + _tarih[1].ToString() + "." + num4.ToString();
+				result = "0" + _tarih[0].ToString() + ".0" + _tarih[1].ToString() + "." + tamYil.ToString();
 			}
 			else if (_tarih.Length == 6)
 			{
@@ -597,8 +572,7 @@ namespace RenleBex
 			string text = this.img2OcrText(true, false, false);
 			if (this.uzerineEkleToolStripMenuItem.Checked)
 			{
-				TextBox textBox = this.textBoxDosyaAciklama;
-				textBox.Text = textBox.Text + " " + text;
+				this.textBoxDosyaAciklama.Text = this.textBoxDosyaAciklama.Text + " " + text;
 			}
 			else
 			{
@@ -625,10 +599,8 @@ namespace RenleBex
 			wait.setLabel("Dosya yükleniyor.\r\nLütfen bekleyiniz...");
 			wait.Show();
 			wait.Update();
-			string[] array = files;
-			for (int i = 0; i < array.Length; i++)
+			foreach (string fileName in files)
 			{
-				string fileName = array[i];
 				this.DosyayiYorumla(new FileInfo(fileName), true, false, false, "");
 			}
 			this.listeyiYenile();
@@ -675,10 +647,8 @@ namespace RenleBex
 			string[] files = Directory.GetFiles(Ayarlar.MemoryImageFolder, "*.*");
 			if (files != null && files.Length != 0)
 			{
-				string[] array = files;
-				for (int i = 0; i < array.Length; i++)
+				foreach (string fileName in files)
 				{
-					string fileName = array[i];
 					FileInfo fileInfo2 = new FileInfo(fileName);
 					string extension = fileInfo2.Extension.ToLower();
 					// ToLower uses the current culture. Under Turkish rules "TIF" lowercases to
@@ -727,12 +697,7 @@ namespace RenleBex
 				return;
 			}
 			int currentIndex = ImageInfoProcess.getCurrentIndex(this.ImageInfoList);
-			MessageBox.Show(string.Concat(new string[]
-			{
-				Ayarlar.MemoryImageFolder,
-				"\r\n\r\n",
-				this.ImageInfoList[currentIndex].FizikselAd
-			}));
+			MessageBox.Show(Ayarlar.MemoryImageFolder + "\r\n\r\n" + this.ImageInfoList[currentIndex].FizikselAd);
 		}
 		private void mnTumunuSec_Click(object sender, EventArgs e)
 		{
@@ -773,19 +738,19 @@ namespace RenleBex
 			// The clipboard image is written to a fixed file in the application folder and then
 			// imported like any other file. Each paste replaces the previous one.
 			globalClass.getFilename(true);
-			string text = Path.Combine(Ayarlar.AppFolder, "mem.jpg");
-			if (File.Exists(text))
+			string memFile = Path.Combine(Ayarlar.AppFolder, "mem.jpg");
+			if (File.Exists(memFile))
 			{
-				File.Delete(text);
+				File.Delete(memFile);
 			}
 			Image image = Clipboard.GetImage();
 			ImageCodecInfo encoder = ImageCodecInfo.GetImageEncoders().First((ImageCodecInfo c) => c.FormatID == ImageFormat.Jpeg.Guid);
 			EncoderParameters encoderParameters = new EncoderParameters(1);
 			// JPEG quality 90.
 			encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 90L);
-			image.Save(text, encoder, encoderParameters);
+			image.Save(memFile, encoder, encoderParameters);
 			image.Dispose();
-			this.DosyayiYorumla(new FileInfo(text), true, false, false, "");
+			this.DosyayiYorumla(new FileInfo(memFile), true, false, false, "");
 			this.listeyiYenile();
 		}
 		private void zalrodexcomToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -817,8 +782,7 @@ namespace RenleBex
 			string text = this.img2OcrText(true, false, true);
 			if (this.uzerineEkleToolStripMenuItem.Checked)
 			{
-				TextBox textBox = this.textBoxDosyaAciklama;
-				textBox.Text = textBox.Text + " " + text;
+				this.textBoxDosyaAciklama.Text = this.textBoxDosyaAciklama.Text + " " + text;
 			}
 			else
 			{

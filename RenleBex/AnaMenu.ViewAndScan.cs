@@ -706,8 +706,7 @@ namespace RenleBex
 
             for (int i = 0; i < info.Length; i++)
             {
-                String ss = type.ToString();
-                if (info[i].FormatDescription.Equals(ss))
+                if (info[i].FormatDescription.Equals(type))
                 {
                     return info[i];
                 }
@@ -800,16 +799,10 @@ namespace RenleBex
                 // The painting is done on a copy, so the shown image is replaced only through the
                 // reload from disk.
                 Bitmap b = new Bitmap(myPictureBox1.Image);
-                int x = RECT.X;
-                int y = RECT.Y;
-                int w = RECT.Width;
-                int h = RECT.Height;
-
-                Rectangle rct = new Rectangle(x, y, w, h);
                 using (Graphics graph = Graphics.FromImage(b))
                 {
                     // Set the clip region
-                    graph.Clip = new Region(rct);
+                    graph.Clip = new Region(RECT);
                     // Clear everything - including the pixels within the clip region
                     graph.Clear(Color.White);
                 }
@@ -861,7 +854,7 @@ namespace RenleBex
         /// from the whole current page. The file is always deleted afterwards. Without a marked
         /// area it returns "" before anything is written.
         /// </summary>
-        public string img2OcrText(bool isSelectedArea = true, bool hasDeskew = false, bool isNumx = false)
+        public string img2OcrText(bool isSelectedArea = true, bool hasDeskew = false, bool isNumeric = false)
         {
             string file= globalClass.getFilename(true);
             string fullfilename = Ayarlar.MemoryImageFolder + file;
@@ -890,8 +883,8 @@ namespace RenleBex
             string text = "";
             try
             {
-                // isNumx selects the numeric OCR call. hasDeskew is passed through to either call.
-                if (!isNumx)
+                // isNumeric selects the numeric OCR call. hasDeskew is passed through to either call.
+                if (!isNumeric)
                     text = Zalrodex.IAClass.ImgFile2Text(fullfilename, Ayarlar.TessdataFolder, Properties.Settings.Default.Lang, hasDeskew);
                 else
                     text = Zalrodex.IAClass.ImgFile2TextNumeric(fullfilename, Ayarlar.TessdataFolder, Properties.Settings.Default.Lang, hasDeskew);

@@ -741,8 +741,7 @@ namespace RenleBex
             if (index1 < 0 || index1 >= ImageInfoList.Count) return;
             if (index2 < 0 || index2 >= ImageInfoList.Count) return;
             ImageInfo temp = ImageInfoList[index1];
-            ImageInfo temp2 = ImageInfoList[index2];
-            ImageInfoList[index1] = temp2;
+            ImageInfoList[index1] = ImageInfoList[index2];
             ImageInfoList[index2] = temp;
         }
         #endregion
