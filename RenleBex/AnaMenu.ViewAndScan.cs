@@ -665,7 +665,7 @@ namespace RenleBex
                     for (int i = 1; i < imageList.Count; i++)
                     {
 
-                        copiedImgList[0].SaveAdd((Image)copiedImgList[i], ep);
+                        copiedImgList[0].SaveAdd(copiedImgList[i], ep);
                     }
 
                     ep.Param[0] = new EncoderParameter(enc, (long)EncoderValue.Flush);

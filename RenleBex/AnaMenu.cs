@@ -460,7 +460,7 @@ namespace RenleBex
             if (image.HorizontalResolution != image.VerticalResolution)
             {
                 double ratio = (double)image.VerticalResolution / (double)image.HorizontalResolution;
-                Bitmap bmp = new Bitmap((int)((double)image.Width * ratio), image.Height);
+                Bitmap bmp = new Bitmap((int)(image.Width * ratio), image.Height);
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
                     g.DrawImage(image, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel);
@@ -752,7 +752,7 @@ namespace RenleBex
         /// </summary>
         private void reSizeHafiza(bool isZoomIn)
         {
-            double orj = (double)(zalrodexPreviewer1.ItemHeight) / 75.0;
+            double orj = zalrodexPreviewer1.ItemHeight / 75.0;
             if (isZoomIn)
             {
                 zalrodexPreviewer1.ItemHeight = (int)(75 * (orj + 0.1));
